@@ -1,0 +1,126 @@
+/*
+ * Saves objects as indented JSON files and reads them back, either as raw text or as a
+ * SyncSetting. Reads report a missing or unparsable file as an empty string or null instead of
+ * throwing while parsing.
+ */
+using Newtonsoft.Json;
+using System;
+using System.IO;
+
+namespace Barcode_Printer
+{
+    internal static class JsonHelper
+    {
+        public static void WriteJsonFile(object _object, string _filePath)
+        {
+            var formatting = Newtonsoft.Json.Formatting.Indented;
+            var json = JsonConvert.SerializeObject(_object, formatting);
+
+            // The first pass makes sure the folder and the file exist. Exceptions in either pass
+            // are caught and dropped, so the method never throws after serialising.
+            try
+            {
+                if (!Directory.Exists(Path.GetDirectoryName(_filePath)))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(_filePath));
+                }
+
+                var fs = new FileStream(_filePath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                var sw = new StreamWriter(fs);
+                sw.Close();
+                fs.Close();
+            }
+            catch (Exception ex)
+            {
+            }
+
+            try
+            {
+                // FileMode.Create truncates the file, so shorter JSON leaves no tail of the
+                // earlier content.
+                var fs = new FileStream(_filePath, FileMode.Create, FileAccess.Write);
+                var sw = new StreamWriter(fs);
+                sw.WriteLine(json);
+                sw.Close();
+                fs.Close();
+            }
+            catch (Exception ex)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Returns the text only if it parses as a JSON object. A top-level array, broken text or a
+        /// missing file gives an empty string.
+        /// </summary>
+        public static string ReadJsonFile(string _filePath)
+        {
+            if (File.Exists(_filePath))
+            {
+                var json = File.ReadAllText(_filePath);
+
+                try
+                {
+                    var resultObject = Newtonsoft.Json.Linq.JObject.Parse(json);
+                }
+                catch
+                {
+                    return "";
+                }
+
+                return json;
+            }
+
+            return "";
+        }
+
+        /// <summary>
+        /// Returns null for a missing file or for text that fails to deserialize.
+        /// </summary>
+        public static SyncSetting GetSyncSetting(string _filePath)
+        {
+            var setting = new SyncSetting();
+            if (File.Exists(_filePath))
+            {
+                var json = File.ReadAllText(_filePath);
+
+                try
+                {
+                    return JsonConvert.DeserializeObject<SyncSetting>(json);
+                }
+                catch
+                {
+                    return null;
+                }
+            }
+
+            return null;
+        }
+    }
+
+    public class SyncSetting
+    {
+        public int ItemsPerPage { get; set; }
+
+        /// <summary>
+        /// With Ignore, a JSON null leaves LastSyncDate at its default instead of failing to
+        /// convert to DateTime.
+        /// </summary>
+        [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
+        public DateTime LastSyncDate { get; set; }
+
+        public int? DefaultUserId { get; set; }
+        public string Host { get; set; }
+        public int BranchId { get; set; }
+        public int LocationId { get; set; }
+        public string ClientID { get; set; }
+        public string CliTerSec { get; set; }
+        public int MaxItemsPerBatch { get; set; }
+        public string PingHost { get; set; }
+
+
+        public string CliAccTkn { get; set; }
+        public string CliRefTkn { get; set; }
+        public DateTime CliValDte { get; set; }
+    }
+}

@@ -1,0 +1,83 @@
+using System;
+using System.Xml.Linq;
+
+namespace Barcode_Printer
+{
+    public class SettingsController
+    {
+        private static XDocument xmlDoc = XDocument.Load( GlobalVariable.SettingsXmlPath );
+
+        public static Settings GetSettings()
+        {
+            Settings settings = null;
+            var designSettings = GlobalVariable.Settings.DesignSettings;
+            try {
+                var SettingElement = xmlDoc.Element( "Setting" );
+
+                //Connection
+                var ConnectionElement = SettingElement.Element( "Connection" );
+                var Server            = ConnectionElement.Element( "Server" ).Value;
+                var Database          = ConnectionElement.Element( "Database" ).Value;
+                var UserId            = ConnectionElement.Element( "UserId" ).Value;
+                var Password          = ConnectionElement.Element( "Password" ).Value;
+
+                var UpdaterURL          = "";
+                long UpdaterClientID    = 0;
+                var UpdaterClientSecret = "";
+
+                try {
+                    UpdaterURL          = ConnectionElement.Element( "UpdaterURL" ).Value;
+                    UpdaterClientID     = Convert.ToInt64( ConnectionElement.Element( "UpdaterClientID" ).Value );
+                    UpdaterClientSecret = ConnectionElement.Element( "UpdaterClientSecret" ).Value;
+                }
+                catch ( NullReferenceException ) {
+                    initializeDefaultValue( xmlDoc, ConnectionElement );
+                }
+
+                var connectionSettings = new ConnectionSettings(
+                    Server,
+                    Database,
+                    UserId,
+                    Password,
+                    UpdaterURL,
+                    UpdaterClientID,
+                    UpdaterClientSecret );
+
+
+                //Design
+                var DesignElement = SettingElement.Element( "Design" );
+
+                var GeneralElement   = DesignElement.Element( "General" );
+                var BarcodeElement   = DesignElement.Element( "Barcode" );
+                var StickerElement   = DesignElement.Element( "StickerDesign" );
+
+                designSettings = GlobalVariable.Settings.DesignSettings.Load();
+                settings = new Settings( connectionSettings, designSettings );
+            }
+            catch ( Exception e ) {
+                MessageBoxHelper.ShowExceptionMessageWithPrintLogs( "Failed in loading settings file.", e.ToString() );
+            }
+
+            return settings;
+        }
+
+        public static void initializeDefaultValue( XDocument xDoc, XElement xElement )
+        {
+            var name = xElement.Name.LocalName;
+            switch ( name ) {
+                case "Connection":
+                {
+                    xElement.Add( new XElement( "UpdaterURL", "updates.example" ) );
+
+                    xElement.Add( new XElement( "UpdaterClientID", 0 ) );
+
+                    xElement.Add( new XElement( "UpdaterClientSecret", "<updater-client-secret>" ) );
+                }
+
+                    break;
+            }
+
+            xDoc.Save( GlobalVariable.SettingsXmlPath );
+        }
+    }
+}
