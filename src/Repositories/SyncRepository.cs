@@ -8,7 +8,6 @@
  * into a default result instead of throwing, so callers test for null or zero; DownloadDataAsync
  * alone rethrows.
  */
-using Barcode_Printer.Extensions;
 using Barcode_Printer.Helpers;
 using Barcode_Printer.Interfaces;
 using Barcode_Printer.WebService;

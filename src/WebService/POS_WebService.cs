@@ -1,6 +1,5 @@
 using Barcode_Printer.Enums;
 using Barcode_Printer.Models.User;
-using Barcode_Printer.Models.User.Token;
 using Barcode_Printer.Repositories;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -1,0 +1,9 @@
+/*
+ * The signed-in user that POS_WebService.Initialize may be given.
+ */
+namespace Barcode_Printer.Models.User
+{
+    public class cls_user
+    {
+    }
+}

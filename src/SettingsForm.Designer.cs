@@ -1,0 +1,7 @@
+namespace Barcode_Printer
+{
+    partial class SettingsForm
+    {
+        private void InitializeComponent() { }
+    }
+}
