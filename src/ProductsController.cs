@@ -6,6 +6,7 @@
 using Barcode_Printer.Enums;
 using Barcode_Printer.Helpers;
 using Barcode_Printer.Repositories;
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -91,6 +92,65 @@ namespace Barcode_Printer
                      Cost = pl.CurrentWholesalePrice,
                      SellingPrice = pl.CurrentSellingPrice
                  }).ToList());
+        }
+
+        /// <summary>
+        /// The database mode's search: the shown products whose searched column holds the text,
+        /// with the current branch's prices, as the same ProductSearchModel columns as the web
+        /// search. Empty text gives an empty table and a failed query gives null.
+        /// </summary>
+        public static DataTable SearchDatabaseProducts(string value, SearchEnumcs searchBy)
+        {
+            if (string.IsNullOrEmpty(value))
+            {
+                return new DataTable();
+            }
+
+            var columns = new Dictionary<SearchEnumcs, string>
+            {
+                { SearchEnumcs.ProductName, "product" },
+                { SearchEnumcs.Barcode, "barcode" },
+                { SearchEnumcs.StockNo, "stockno" },
+                { SearchEnumcs.Description, "description" },
+                { SearchEnumcs.ChineseName, "chinesename" },
+                { SearchEnumcs.ClientBarcode, "clientbarcode" }
+            };
+            var parameters = new SqlParameters
+            {
+                new SqlParameter("branchid", GlobalVariable.Branch.Id),
+                new SqlParameter("search", "%" + value + "%")
+            };
+
+            DataTable dt = MySqlFunction.GetDataTable(
+@"SELECT
+                    P.`wid`, P.`stockno`, P.`barcode`, P.`clientbarcode`, P.`product`,
+                    P.`description`, P.`chinesename`,
+                    TRUNCATE(COALESCE(BP.`wholesaleprice`, 0), 2) AS 'cost',
+                    TRUNCATE(COALESCE(BP.`sellingprice`, 0), 2) AS 'sellingprice'
+                FROM
+                    `product` AS P
+                LEFT JOIN `branchprice` AS BP ON BP.`productid` = P.`wid` AND BP.`branchid` = @branchid
+                WHERE
+                    P.`show` = 1
+                    AND P.`status` = 1
+                    AND P.`" + columns[searchBy] + @"` LIKE @search
+                ORDER BY
+                    P.`product`", parameters);
+            if (dt == null) { return null; }
+
+            return DataConverter.ToDataTable(dt.Rows.Cast<DataRow>().Select(row =>
+                new ProductSearchModel
+                {
+                    Wid = Convert.ToInt64(row["wid"]),
+                    StockNo = row["stockno"].ToString(),
+                    Barcode = row["barcode"].ToString(),
+                    ClientBarcode = row["clientbarcode"].ToString(),
+                    Product = row["product"].ToString(),
+                    Description = row["description"].ToString(),
+                    ChineseName = row["chinesename"].ToString(),
+                    Cost = Convert.ToDecimal(row["cost"]),
+                    SellingPrice = Convert.ToDecimal(row["sellingprice"])
+                }).ToList());
         }
 
         /// <summary>

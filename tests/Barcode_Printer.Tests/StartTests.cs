@@ -1,0 +1,30 @@
+using System.IO;
+using System.Xml.Linq;
+using Xunit;
+
+namespace Barcode_Printer.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void SettingsLoadWritesMissingDesignElementsWithTheirDefaults()
+        {
+            TestEnvironment.Reset();
+            var document = XDocument.Load(GlobalVariable.SettingsXmlPath);
+            var design = document.Root.Element("Design");
+            design.Element("Barcode").Element("NumberPerRow").Remove();
+            design.Element("StickerDesign").Element("PriceFontsize").Remove();
+            design.Element("General").Element("ChangePrice").Remove();
+            document.Save(GlobalVariable.SettingsXmlPath);
+            GlobalVariable.Settings.DesignSettings = new DesignSettings { NumberPerRow = "2", ChangePrice = true };
+
+            Assert.True(XmlFunction.GetXmlSettingsIsSuccess());
+
+            design = XDocument.Load(GlobalVariable.SettingsXmlPath).Root.Element("Design");
+            Assert.Equal("2", design.Element("Barcode").Element("NumberPerRow").Value);
+            Assert.Equal("9", design.Element("StickerDesign").Element("PriceFontsize").Value);
+            Assert.Equal("1", design.Element("General").Element("ChangePrice").Value);
+            Assert.Equal("9", GlobalVariable.Settings.DesignSettings.PriceFontSize);
+        }
+    }
+}
