@@ -92,7 +92,7 @@ namespace Barcode_Printer
                     `code` AS 'Code'
                 FROM
                     `branch`
-                " + strParm);
+                " + strParm, parameters);
             // A null table is passed on as null, while no rows give an empty list, so callers can
             // tell a failed query from no match.
             if (dt == null) { return null; }
