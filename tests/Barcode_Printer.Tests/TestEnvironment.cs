@@ -17,7 +17,7 @@ namespace Barcode_Printer.Tests
 {
     public static class TestEnvironment
     {
-        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "barcode-printer-tests");
+        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "barcode-printer-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
         public static readonly List<string> Messages = new List<string>();
 
         static TestEnvironment()
