@@ -63,7 +63,7 @@ namespace Barcode_Printer
             settingsData.UseCodeFromCategoryName = chkboxUseCodeFromCategoryName.Checked;
 
             settingsData.PriceFontSize = cbPriceFontSize.Text;
-            settingsData.PriceFontStyle = cbBranchCodeFontStyle.Text;
+            settingsData.PriceFontStyle = cbPriceFontStyle.Text;
             settingsData.PriceFontBold = chkboxPriceBold.Checked;
             settingsData.PriceAlignment = cbPriceAlignment.SelectedIndex.ToString();
             settingsData.PricePositionX = nudPricePositionX.Value.ToString();
@@ -159,7 +159,7 @@ namespace Barcode_Printer
                 stickerDesignXEle.Element("UseCodeFromCategoryName").Value = DataManipulationHelper.BoolToString(chkboxUseCodeFromCategoryName.Checked);
 
                 stickerDesignXEle.Element("PriceFontsize").Value = cbPriceFontSize.Text;
-                stickerDesignXEle.Element("PriceFontstyle").Value = cbBranchCodeFontStyle.Text;
+                stickerDesignXEle.Element("PriceFontstyle").Value = cbPriceFontStyle.Text;
                 stickerDesignXEle.Element("PriceFontBold").Value = DataManipulationHelper.BoolToString(chkboxPriceBold.Checked);
                 stickerDesignXEle.Element("PriceAlignment").Value = cbPriceAlignment.SelectedIndex.ToString();
                 stickerDesignXEle.Element("PricePositionX").Value = nudPricePositionX.Value.ToString();
