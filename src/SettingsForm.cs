@@ -302,7 +302,7 @@ namespace Barcode_Printer
             btnDefaultBarcodeSetting.Location = new Point(6, 220);
             btnDefaultGeneralSetting.Location = new Point(6, 220);
             btnDefaultDesignSetting.Location = new Point(6, 220);
-            btnApply.Location = new Point(102, 305);
+            btnApply.Location = new Point(216, 305);
             btnSaveAs.Location = new Point(12, 305);
             btnLoadSetting.Location = new Point(114, 305);
             btnSave.Location = new Point(318, 305);
