@@ -1081,7 +1081,7 @@ namespace Barcode_Printer
 
                     var itemMemo = item.Memo;
                     var itemName = item.Name;
-                    var itemChineseName = item.ChineseName;
+                    var itemChineseName = item.ChineseName ?? "";
 
                     var priceDisplay = setting.PriceCurrency + " " + item.CurrentSellingPrice.ToString("N2");
                     var currentbarcode = item.CurrentBarcode;

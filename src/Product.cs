@@ -110,7 +110,7 @@ namespace Barcode_Printer
                 switch (Design.DisplayName)
                 {
                     case "1":
-                        return ChineseName;
+                        return ChineseName ?? "";
                     case "2":
                         return Name + (Design.DisplayNameNewLine ? Environment.NewLine : " ") + ChineseName;
                     default:
