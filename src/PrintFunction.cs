@@ -121,6 +121,7 @@ namespace Barcode_Printer
             }
 
             PrintDocument pdoc = new PrintDocument();
+            pdoc.BeginPrint += (object sender, PrintEventArgs e) => { _CurrentProductIndex = 0; };
             if (setting.PrintStyle == 0)
                 pdoc.PrintPage += (object sender, PrintPageEventArgs e) =>
         {

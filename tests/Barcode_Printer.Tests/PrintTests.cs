@@ -89,7 +89,10 @@ namespace Barcode_Printer.Tests
             GlobalVariable.Settings.DesignSettings.StickerPageSpacing = spacing;
             var products = printCounts.Select(DatabaseProduct).ToList();
 
-            Assert.Equal(pages, CountPages(PrintFunction.BarcodePrintDocument(products)));
+            var document = PrintFunction.BarcodePrintDocument(products);
+            Assert.Equal(pages, CountPages(document));
+            // Printing from the preview prints the same document again.
+            Assert.Equal(pages, CountPages(document));
         }
 
         // The styles that upper-case or cut the display name print the Chinese name, which the
