@@ -258,6 +258,8 @@ namespace Barcode_Printer
                 return;
 
             SelectBranch(branch);
+            // The sample sticker prints the branch code.
+            UpdateAllPanels();
         }
 
         private async void txtSearch_KeyDown(object sender, KeyEventArgs e)
