@@ -52,13 +52,11 @@ namespace Barcode_Printer
             loadingBranches = true;
             cbBranch.DisplayMember = "Name";
             cbBranch.DataSource = branches;
+            cbBranch.SelectedItem = current;
             loadingBranches = false;
 
             if (current != null)
-            {
-                cbBranch.SelectedItem = current;
                 SelectBranch(current);
-            }
         }
 
         private void SelectBranch(Branch branch)
