@@ -1,4 +1,5 @@
 using System.IO;
+using System.Reflection;
 using System.Xml.Linq;
 using Xunit;
 
@@ -25,6 +26,26 @@ namespace Barcode_Printer.Tests
             Assert.Equal("9", design.Element("StickerDesign").Element("PriceFontsize").Value);
             Assert.Equal("1", design.Element("General").Element("ChangePrice").Value);
             Assert.Equal("9", GlobalVariable.Settings.DesignSettings.PriceFontSize);
+        }
+    
+        [Theory]
+        [InlineData("MySql.Data")]
+        [InlineData("Newtonsoft.Json")]
+        [InlineData("System.Net.Http.Formatting")]
+        [InlineData("Barcode")]
+        [InlineData("ApplicationUpdater")]
+        public void TheExeCarriesItsDependencyCompressedAndLoadsIt(string name)
+        {
+            var loader = typeof(Product).Assembly.GetType("Costura.AssemblyLoader");
+            var flags = BindingFlags.NonPublic | BindingFlags.Static;
+            var assembly = (Assembly)loader.GetMethod("ReadFromEmbeddedResources", flags).Invoke(null, new[]
+            {
+                loader.GetField("assemblyNames", flags).GetValue(null),
+                loader.GetField("symbolNames", flags).GetValue(null),
+                new AssemblyName(name + ", Version=1.0.0.0, Culture=neutral")
+            });
+
+            Assert.Equal(name, assembly.GetName().Name);
         }
     }
 }
