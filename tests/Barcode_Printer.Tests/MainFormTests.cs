@@ -96,5 +96,34 @@ namespace Barcode_Printer.Tests
                 Assert.False(Get<DataGridViewColumn>(form, "dgvcCost").Visible);
             }
         }
+    
+        static int Ink(PrintPreviewControl preview)
+        {
+            var controller = new System.Drawing.Printing.PreviewPrintController();
+            preview.Document.PrintController = controller;
+            preview.Document.Print();
+            var page = (System.Drawing.Bitmap)controller.GetPreviewPageInfo().Single().Image;
+            int ink = 0;
+            for (int y = 0; y < 120; y++)
+                for (int x = 0; x < 140; x++)
+                    if (page.GetPixel(x, y).R < 128) ink++;
+            return ink;
+        }
+
+        [Fact]
+        public void TheStickerPreviewDrawsTheSampleWithTheCurrentDesign()
+        {
+            using (var form = Open())
+            {
+                var preview = Get<PrintPreviewControl>(form, "ppcSticker");
+                int full = Ink(preview);
+
+                GlobalVariable.Settings.DesignSettings.HidePrice = true;
+                GlobalVariable.Settings.DesignSettings.HideProductName = true;
+                form.UpdateAllPanels();
+
+                Assert.InRange(Ink(preview), 1, full - 1);
+            }
+        }
     }
 }

@@ -2,6 +2,7 @@
  * Settings window: Save writes what the controls hold into Settings.xml, reloads it, and the
  * window opened again shows the saved values.
  */
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -61,6 +62,27 @@ namespace Barcode_Printer.Tests
             Assert.True(Control<RadioButton>(form, "rbChangePriceYes").Checked);
             Assert.True(Control<RadioButton>(form, "rbBranchSelYes").Checked);
             form.Close();
+        }
+    
+        [Fact]
+        public void F1ShowsTheDesignTabWhoseSelectLabelPicksTheElementPanel()
+        {
+            TestEnvironment.Reset();
+            using (var form = Open())
+            {
+                var tabs = Control<TabControl>(form, "tcSettings");
+                var design = Control<TabPage>(form, "tpDesignSetting");
+                Assert.DoesNotContain(design, tabs.TabPages.Cast<TabPage>());
+
+                typeof(SettingsForm).GetMethod("SettingsForm_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { form, new KeyEventArgs(Keys.F1) });
+                Assert.Same(design, tabs.SelectedTab);
+                Assert.True(Control<Panel>(form, "pnlBranchCode").Visible);
+
+                Control<ComboBox>(form, "cbSelectLabel").SelectedIndex = 3;
+                Assert.True(Control<Panel>(form, "pnlPrice").Visible);
+                Assert.False(Control<Panel>(form, "pnlBranchCode").Visible);
+            }
         }
     }
 }
