@@ -306,6 +306,7 @@ namespace Barcode_Printer.Repositories
                     {
                         foreach (var ps in response)
                         {
+                            clientBarcode1 = "";
                             _receivedDateDictionary = new Dictionary<long, string>();
                             foreach (var item in ps.ReceivedDates)
                             {
@@ -582,6 +583,7 @@ namespace Barcode_Printer.Repositories
                     {
                         foreach (var ps in response)
                         {
+                            clientBarcode1 = "";
                             if (ps.Barcodes.data.Count > 0)
                             {
                                 if (ps.DefaultBarcode == null || ps.DefaultBarcode == ps.Barcodes.data[0].Code)
