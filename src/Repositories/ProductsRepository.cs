@@ -642,7 +642,7 @@ namespace Barcode_Printer.Repositories
                                 CategoryName = categoryTask[1],
                                 SystemBarcode = systemBarcode.Length == 13 && GlobalVariable.Settings.GetBarcodeType() == BarcodeType.EAN13 ? systemBarcode.Substring(0, 12) : systemBarcode,
                                 ClientBarcode = clientBarcode1.Length == 13 && GlobalVariable.Settings.GetBarcodeType() == BarcodeType.EAN13 ? clientBarcode1.Substring(0, 12) : clientBarcode1,
-                                CurrentDate = DateTime.Now.ToString("@MM/yy"),
+                                CurrentDate = DateTime.Now.ToString("MM/yy"),
                                 Name = ps.Name,
                                 StockNumber = ps.Stock_No,
                                 PurchasePrice = Convert.ToDecimal(ps.Prices.data.FirstOrDefault(b => b.Branch._id == GlobalVariable.SyncBranch_ID)?
