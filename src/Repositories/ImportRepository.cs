@@ -130,7 +130,7 @@ namespace Barcode_Printer.Repositories
                 {
                     if (result["errors"]["show.failed"].ToString().Length > 0)
                     {
-                        MessageBox.Show(result["errors"]["show.failed"].ToString());
+                        MessageBox.Show(result["errors"]["show.failed"][0].ToString());
                     }
                     else
                     {
