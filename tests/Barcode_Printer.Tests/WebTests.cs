@@ -1,0 +1,230 @@
+/*
+ * Web mode against the replacement back office service, started in-process on a free loopback
+ * port for the test class: the access token, branches, product search and refresh, sheet import
+ * and the repository's paged, single and posted calls.
+ */
+using Barcode_Printer.Enums;
+using Barcode_Printer.Helpers;
+using Barcode_Printer.JsonEntities;
+using Barcode_Printer.Models.Program.Purchase;
+using Barcode_Printer.Repositories;
+using Barcode_Printer.WebService;
+using Newtonsoft.Json.Linq;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+using static Barcode_Printer.Repositories.ImportRepository;
+
+namespace Barcode_Printer.Tests
+{
+    public sealed class WebServer : IDisposable
+    {
+        public readonly WebServiceStub.Server Server;
+
+        public WebServer()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Server = new WebServiceStub.Server(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json"));
+            Server.Start();
+        }
+
+        public void Dispose() => Server.Dispose();
+    }
+
+    public class WebTests : IClassFixture<WebServer>
+    {
+        readonly WebServiceStub.Server server;
+
+        /// <summary>
+        /// The web part of the start, with the scratch sync settings file pointing at the server.
+        /// </summary>
+        public WebTests(WebServer web)
+        {
+            server = web.Server;
+            TestEnvironment.Reset();
+            GlobalVariable.Settings.DesignSettings.UseWebApi = true;
+            GlobalVariable.SyncSettings_path = Path.Combine(TestEnvironment.Folder, "SyncSettings.json");
+            ChangeSyncFile(s => s["Host"] = server.BaseUrl);
+            GlobalVariable.WebApiHost = server.BaseUrl;
+            GlobalVariable.SyncBranch_ID = 10;
+            POS_WebService.Initialize();
+            POS_WebService.usertoken = new UserTokenRepository();
+        }
+
+        static JObject SyncFile() => JObject.Parse(File.ReadAllText(GlobalVariable.SyncSettings_path));
+
+        static void ChangeSyncFile(Action<JObject> change)
+        {
+            var file = SyncFile();
+            change(file);
+            File.WriteAllText(GlobalVariable.SyncSettings_path, file.ToString());
+        }
+
+        [Fact]
+        public async Task TokenIsSavedReusedAndRefreshedWhenExpired()
+        {
+            int issued = server.TokensIssued;
+            string token = (string)SyncFile()["CliAccTkn"];
+            Assert.Equal(token, POS_WebService.usertoken.authorization);
+
+            POS_WebService.usertoken = new UserTokenRepository();
+            Assert.Equal("Bearer " + token, POS_WebService.usertoken.authorization);
+            Assert.Equal(issued, server.TokensIssued);
+            Assert.Equal(3, (await BranchesController.GetBranches()).Count);
+
+            server.ExpireTokens();
+            ChangeSyncFile(s => s["CliValDte"] = DateTime.Now.AddMinutes(-1));
+            POS_WebService.usertoken = new UserTokenRepository();
+            Assert.Equal(issued + 1, server.TokensIssued);
+            Assert.Empty(TestEnvironment.TakeMessages());
+            Assert.NotEqual(token, POS_WebService.usertoken.authorization);
+            Assert.Equal(POS_WebService.usertoken.authorization, (string)SyncFile()["CliAccTkn"]);
+            Assert.Equal(3, (await BranchesController.GetBranches()).Count);
+        }
+
+        [Fact]
+        public void RefusedClientGetsNoToken()
+        {
+            ChangeSyncFile(s => { s["CliTerSec"] = "wrong"; s["CliAccTkn"] = ""; });
+            int issued = server.TokensIssued;
+
+            Assert.Equal("", new UserTokenRepository().authorization);
+            Assert.Equal(issued, server.TokensIssued);
+            Assert.Equal("", (string)SyncFile()["CliAccTkn"]);
+        }
+
+        [Theory]
+        [InlineData("SN-", SearchEnumcs.StockNo, "2:489123450002 5:")]
+        [InlineData("4599998", SearchEnumcs.ClientBarcode, "2:489123450002")]
+        public async Task SearchListsProductsAndCachesThemForAdding(string text, SearchEnumcs field, string clientBarcodes)
+        {
+            var table = await ProductsController.SearchProducts(text, field);
+
+            Assert.Equal(clientBarcodes, string.Join(" ", table.Rows.Cast<DataRow>().Select(r => r["Wid"] + ":" + r["ClientBarcode"])));
+            var crackers = ProductsController.GetProductInfo(2);
+            Assert.Equal("22 0022 0007", crackers.CategoryCode + " " + crackers.DepartmentCode + " " + crackers.SupplierCode);
+            ProductsController.Add(crackers);
+            Assert.Same(crackers, ProductsController.Products[2]);
+        }
+
+        [Fact]
+        public async Task ChosenBranchRefreshesTheProduct()
+        {
+            var branches = await BranchesController.GetBranches();
+            Assert.Equal("NT10 KB11 WH12", string.Join(" ", branches.Select(b => b.Code)));
+            await ProductsController.SearchProducts("sesame", SearchEnumcs.ProductName);
+            Assert.Equal(15.00m, ProductsController.GetProductInfo(2).SellingPrice);
+
+            GlobalVariable.SyncBranch_ID = branches[1].Id;
+            var refreshed = ProductsController.GetUpdatedData(ProductsController.GetProductInfo(2)).Single();
+
+            Assert.Equal(15.50m, refreshed.SellingPrice);
+            Assert.Equal("09/26", refreshed.ReceivedDate);
+            Assert.Same(refreshed, ProductsController.GetProductInfo(2));
+        }
+
+        [Theory]
+        [InlineData(ImportTransactionType.PurchaseOrder, "PO-0001", "1:30: 2:12:489123450002 4:10:")]
+        [InlineData(ImportTransactionType.PurchaseInbound, "PR-0001", "2:20:489123450002 3:6:489123450004 5:48:")]
+        [InlineData(ImportTransactionType.StockDeliveryInbound, "SDI-0001", "3:15:489123450004 4:24:")]
+        [InlineData(ImportTransactionType.StockDeliveryOutbound, "SDO-0001", "1:12: 5:24:")]
+        public async Task ImportSumsTheApprovedSheetPerProduct(ImportTransactionType type, string sheet, string counts)
+        {
+            var repo = new ImportRepository(type);
+
+            var products = await repo.GetPurchaseInboundProducts(await repo.GetTransaction(sheet));
+
+            Assert.Equal(counts, string.Join(" ", products.OrderBy(p => p.Key.Id).Select(p => p.Key.Id + ":" + p.Value.ToString("0") + ":" + p.Key.ClientBarcode)));
+            Assert.All(products.Keys, p => Assert.Equal(DateTime.Now.ToString("MM/yy"), p.CurrentDate));
+            Assert.Empty(TestEnvironment.TakeMessages());
+        }
+
+        [Theory]
+        [InlineData("PO-0009", "No record found for sheet number PO-0009.")]
+        [InlineData("PO-0003", "Unable to find Purchase Order sheet number for this branch.")]
+        [InlineData("PO-0002", "Unable to use Unapproved Purchase Order transaction.")]
+        public async Task ImportRefusesMissingForeignAndUnapprovedSheets(string sheet, string message)
+        {
+            Assert.Null(await new ImportRepository(ImportTransactionType.PurchaseOrder).GetTransaction(sheet));
+            Assert.Equal(new[] { message }, TestEnvironment.TakeMessages());
+        }
+
+        /// <summary>
+        /// Mono posts to a Windows Forms synchronization context through a control made on the
+        /// first thread that used one, which need not be this test's; so the worker's completion
+        /// is posted to the form itself, as on the program's one UI thread.
+        /// </summary>
+        sealed class FormContext : SynchronizationContext
+        {
+            readonly Control form;
+            public FormContext(Control form) { this.form = form; }
+            public override void Post(SendOrPostCallback d, object state) => form.BeginInvoke(d, state);
+        }
+
+        [Fact]
+        public void ImportFormMergesTheSheetIntoTheLabelList()
+        {
+            var list = new List<Product> { new Product { Id = 2, PrintCount = 1 } };
+            var context = SynchronizationContext.Current;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            try
+            {
+                var form = new ImportForm { BarcodeList = list };
+                SynchronizationContext.SetSynchronizationContext(new FormContext(form));
+                form.Shown += (s, e) =>
+                {
+                    new System.Windows.Forms.Timer { Interval = 20000, Enabled = true }.Tick += (t, a) => form.Close();
+                    ((ComboBox)form.Controls.Find("cbImportSource", true)[0]).SelectedIndex = 1;
+                    form.Controls.Find("txtImportSearch", true)[0].Text = "PR-0001";
+                    typeof(ImportForm).GetMethod("ImportForm_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { form, new KeyEventArgs(Keys.Return) });
+                };
+                form.ShowDialog();
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
+
+            Assert.Equal("2:21 3:6 5:48", string.Join(" ", list.Select(p => p.Id + ":" + p.PrintCount)));
+        }
+
+        [Fact]
+        public async Task RepositoryPullsEveryPageOneRecordAndPosts()
+        {
+            var repo = new ProductsRepository();
+            var first = await repo.PullDataAsync<ProductJson>(string.Format(APICmdHelper.product_list_per_page, 2), CancellationToken.None);
+            Assert.Equal(3, first.values.meta.pagination.total_pages);
+
+            var all = await repo.Sync(APICmdHelper.product_list + APICmdHelper.per_page_page_only, CancellationToken.None, first);
+            Assert.Equal(new[] { 1, 2, 3, 4, 5 }, all.Select(p => p.Id));
+
+            var receipt = await repo.PullSingleDataAsync<PurchaseInboundJson>(string.Format(APICmdHelper.purchase_inbound, "PR-0001"), CancellationToken.None);
+            Assert.Equal("DR-77810", receipt.DrNo);
+
+            var set = await repo.PostDataAsync<List<ProductJson>>(APICmdHelper.product_search_selected, new long[] { 4, 6, 1 }, CancellationToken.None);
+            Assert.Equal(new[] { 1, 4 }, set.Select(p => p.Id));
+        }
+
+        [Fact]
+        public async Task BranchRepositoryReadsARecordById()
+        {
+            var record = await new BranchRepository().GetProductById("3");
+
+            Assert.Equal("3 Dish Soap Lemon 1L", record.Id + " " + record.Name);
+        }
+    }
+}
