@@ -306,6 +306,7 @@ namespace Barcode_Printer.Repositories
                     {
                         foreach (var ps in response)
                         {
+                            clientBarcode1 = "";
                             _receivedDateDictionary = new Dictionary<long, string>();
                             foreach (var item in ps.ReceivedDates)
                             {
@@ -582,6 +583,7 @@ namespace Barcode_Printer.Repositories
                     {
                         foreach (var ps in response)
                         {
+                            clientBarcode1 = "";
                             if (ps.Barcodes.data.Count > 0)
                             {
                                 if (ps.DefaultBarcode == null || ps.DefaultBarcode == ps.Barcodes.data[0].Code)
@@ -640,7 +642,7 @@ namespace Barcode_Printer.Repositories
                                 CategoryName = categoryTask[1],
                                 SystemBarcode = systemBarcode.Length == 13 && GlobalVariable.Settings.GetBarcodeType() == BarcodeType.EAN13 ? systemBarcode.Substring(0, 12) : systemBarcode,
                                 ClientBarcode = clientBarcode1.Length == 13 && GlobalVariable.Settings.GetBarcodeType() == BarcodeType.EAN13 ? clientBarcode1.Substring(0, 12) : clientBarcode1,
-                                CurrentDate = DateTime.Now.ToString("@MM/yy"),
+                                CurrentDate = DateTime.Now.ToString("MM/yy"),
                                 Name = ps.Name,
                                 StockNumber = ps.Stock_No,
                                 PurchasePrice = Convert.ToDecimal(ps.Prices.data.FirstOrDefault(b => b.Branch._id == GlobalVariable.SyncBranch_ID)?
