@@ -131,7 +131,8 @@ namespace Barcode_Printer.Tests
         public void AnExceptionMessageIsShownAndItsDetailsLogged()
         {
             TestEnvironment.Reset();
-            Directory.Delete(Path.GetDirectoryName(GlobalVariable.SystemLogsFilePath), true);
+            string logsFolder = Path.GetDirectoryName(GlobalVariable.SystemLogsFilePath);
+            if (Directory.Exists(logsFolder)) { Directory.Delete(logsFolder, true); }
 
             MessageBoxHelper.ShowExceptionMessageWithPrintLogs("Failed in printing sticker.", "details of the failure");
 
