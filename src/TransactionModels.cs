@@ -6,7 +6,7 @@ using System.ComponentModel;
 
 namespace Barcode_Printer
 {
-    public class PurchaseOrderModel : IModel
+    public abstract class SheetModel : IModel
     {
         [DisplayName("Date Created")]
         public string DateCreated { get; set; }
@@ -18,27 +18,9 @@ namespace Barcode_Printer
         public string DRNo { get; set; }
     }
 
-    public class PurchaseReceiptModel : IModel
-    {
-        [DisplayName("Date Created")]
-        public string DateCreated { get; set; }
+    public class PurchaseOrderModel : SheetModel { }
 
-        [DisplayName("Sheet No.")]
-        public string SheetNo { get; set; }
+    public class PurchaseReceiptModel : SheetModel { }
 
-        [DisplayName("DR No.")]
-        public string DRNo { get; set; }
-    }
-
-    public class StockDeliveryModel : IModel
-    {
-        [DisplayName("Date Created")]
-        public string DateCreated { get; set; }
-
-        [DisplayName("Sheet No.")]
-        public string SheetNo { get; set; }
-
-        [DisplayName("DR No.")]
-        public string DRNo { get; set; }
-    }
+    public class StockDeliveryModel : SheetModel { }
 }
