@@ -184,8 +184,10 @@ namespace Barcode_Printer
             {
                 if (backgroundWorker1.IsBusy) return;
                 backgroundWorker1.RunWorkerAsync();
-                backgroundWorker1.RunWorkerCompleted += (s, x) =>
+                System.ComponentModel.RunWorkerCompletedEventHandler selectOnce = null;
+                backgroundWorker1.RunWorkerCompleted += selectOnce = (s, x) =>
                 {
+                    backgroundWorker1.RunWorkerCompleted -= selectOnce;
                     SelectImportItem();
                 };
             }
