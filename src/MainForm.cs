@@ -78,6 +78,7 @@ namespace Barcode_Printer
                     BarcodeList[i] = updated[0];
                 }
             }
+            SetMissingBranchCodes();
             RefreshLabelList();
         }
 
@@ -143,7 +144,8 @@ namespace Barcode_Printer
         }
 
         /// <summary>
-        /// The database paths leave BranchCode empty; the label prints the current branch's code.
+        /// The database paths and the web refresh after a branch change leave BranchCode empty; the
+        /// label prints the current branch's code.
         /// </summary>
         private void SetMissingBranchCodes()
         {
