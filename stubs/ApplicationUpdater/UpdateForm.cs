@@ -14,7 +14,7 @@ namespace ApplicationUpdater
         public UpdateForm()
         {
             InitializeComponent();
-            versionLabel.Text = "Current version: " + Application.ProductVersion;
+            versionLabel.Text = "Current version: " + System.Reflection.Assembly.GetEntryAssembly()?.GetName().Version;
         }
 
         private void InitializeComponent()
