@@ -120,19 +120,25 @@ namespace Barcode_Printer.Tests
         }
 
         [Fact]
-        public async Task ChosenBranchRefreshesTheProduct()
+        public async Task ChosenBranchRefreshesTheListedProduct()
         {
             var branches = await BranchesController.GetBranches();
             Assert.Equal("NT10 KB11 WH12", string.Join(" ", branches.Select(b => b.Code)));
             await ProductsController.SearchProducts("sesame", SearchEnumcs.ProductName);
-            Assert.Equal(15.00m, ProductsController.GetProductInfo(2).SellingPrice);
+            var listed = ProductsController.GetProductInfo(2);
+            Assert.Equal(15.00m, listed.SellingPrice);
 
-            GlobalVariable.SyncBranch_ID = branches[1].Id;
-            var refreshed = ProductsController.GetUpdatedData(ProductsController.GetProductInfo(2)).Single();
+            using (var form = new MainForm())
+            {
+                listed.PrintCount = 3;
+                form.BarcodeList.Add(listed);
+                typeof(MainForm).GetMethod("SelectBranch", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { branches[1] });
 
-            Assert.Equal(15.50m, refreshed.SellingPrice);
-            Assert.Equal("09/26", refreshed.ReceivedDate);
-            Assert.Same(refreshed, ProductsController.GetProductInfo(2));
+                var refreshed = form.BarcodeList.Single();
+                Assert.Equal(branches[1].Id, GlobalVariable.SyncBranch_ID);
+                Assert.Equal("15.50 09/26 KB11 3", refreshed.SellingPrice + " " + refreshed.ReceivedDate + " " + refreshed.BranchCode + " " + refreshed.PrintCount);
+                Assert.Same(refreshed, ProductsController.GetProductInfo(2));
+            }
         }
 
         [Theory]
@@ -173,8 +179,12 @@ namespace Barcode_Printer.Tests
             public override void Post(SendOrPostCallback d, object state) => form.BeginInvoke(d, state);
         }
 
+        /// <summary>
+        /// A mistyped sheet number and then the right one, each with Enter, in one ImportForm:
+        /// the sheet is merged once.
+        /// </summary>
         [Fact]
-        public void ImportFormMergesTheSheetIntoTheLabelList()
+        public void ImportFormMergesTheSheetIntoTheLabelListOnce()
         {
             var list = new List<Product> { new Product { Id = 2, PrintCount = 1 } };
             var context = SynchronizationContext.Current;
@@ -183,13 +193,26 @@ namespace Barcode_Printer.Tests
             {
                 var form = new ImportForm { BarcodeList = list };
                 SynchronizationContext.SetSynchronizationContext(new FormContext(form));
+                var worker = (System.ComponentModel.BackgroundWorker)typeof(ImportForm)
+                    .GetField("backgroundWorker1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                var search = form.Controls.Find("txtImportSearch", true)[0];
+                Action<string> enter = sheet =>
+                {
+                    search.Text = sheet;
+                    typeof(ImportForm).GetMethod("ImportForm_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { form, new KeyEventArgs(Keys.Return) });
+                };
                 form.Shown += (s, e) =>
                 {
                     new System.Windows.Forms.Timer { Interval = 20000, Enabled = true }.Tick += (t, a) => form.Close();
                     ((ComboBox)form.Controls.Find("cbImportSource", true)[0]).SelectedIndex = 1;
-                    form.Controls.Find("txtImportSearch", true)[0].Text = "PR-0001";
-                    typeof(ImportForm).GetMethod("ImportForm_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(form, new object[] { form, new KeyEventArgs(Keys.Return) });
+                    enter("PR-NONE");
+                    System.ComponentModel.RunWorkerCompletedEventHandler retry = null;
+                    worker.RunWorkerCompleted += retry = (w, x) =>
+                    {
+                        worker.RunWorkerCompleted -= retry;
+                        form.BeginInvoke(new Action(() => enter("PR-0001")));
+                    };
                 };
                 form.ShowDialog();
             }
@@ -199,6 +222,7 @@ namespace Barcode_Printer.Tests
                 SynchronizationContext.SetSynchronizationContext(context);
             }
 
+            Assert.Equal(new[] { "No record found for sheet number PR-NONE." }, TestEnvironment.TakeMessages());
             Assert.Equal("2:21 3:6 5:48", string.Join(" ", list.Select(p => p.Id + ":" + p.PrintCount)));
         }
 
