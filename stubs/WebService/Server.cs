@@ -2,7 +2,8 @@
  * Stand-in replacement of the back office's REST web service for the Barcode Printer program.
  * Server listens with HttpListener, issues OAuth client-credentials tokens (with refresh), guards
  * every api/v1 route with a bearer token, and answers the routes the program calls with JSON
- * envelopes computed by Store from the data file. Tests can run it in-process:
+ * envelopes computed by Store from the data file. The issued tokens are kept in tokens.json beside
+ * the data file, so that a restart keeps them, as a back office does. Tests can run it in-process:
  *   using (var s = new Server(port, dataFile)) { s.Start(); ... }
  */
 using Newtonsoft.Json;
@@ -26,6 +27,7 @@ namespace WebServiceStub
         readonly Dictionary<string, DateTime> accessTokens = new Dictionary<string, DateTime>();   // token -> expiry (UTC)
         readonly Dictionary<string, string> refreshTokens = new Dictionary<string, string>();     // refresh token -> client id
         readonly List<string> log = new List<string>();
+        readonly string tokensFile;
         Thread loop;
         int issued;
         bool disposed;
@@ -35,7 +37,15 @@ namespace WebServiceStub
             Port = port;
             DataFile = dataFile;
             Store = new Store(dataFile);
+            tokensFile = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(dataFile)), "tokens.json");
+            if (File.Exists(tokensFile))
+                JsonConvert.PopulateObject(File.ReadAllText(tokensFile), new Tokens { access = accessTokens, refresh = refreshTokens });
         }
+
+        class Tokens { public Dictionary<string, DateTime> access; public Dictionary<string, string> refresh; }
+
+        /// <summary>Writes the issued tokens to tokens.json; called under the gate.</summary>
+        void SaveTokens() => File.WriteAllText(tokensFile, JsonConvert.SerializeObject(new Tokens { access = accessTokens, refresh = refreshTokens }));
 
         public int Port { get; }
         public string DataFile { get; }
@@ -50,9 +60,9 @@ namespace WebServiceStub
         public IList<string> Requests { get { lock (gate) return log.ToList(); } }
 
         /// <summary>Makes every access token issued so far expired; refresh tokens stay usable.</summary>
-        public void ExpireTokens() { lock (gate) foreach (var k in accessTokens.Keys.ToList()) accessTokens[k] = DateTime.MinValue; }
+        public void ExpireTokens() { lock (gate) { foreach (var k in accessTokens.Keys.ToList()) accessTokens[k] = DateTime.MinValue; SaveTokens(); } }
         /// <summary>Forgets every access and refresh token.</summary>
-        public void RevokeTokens() { lock (gate) { accessTokens.Clear(); refreshTokens.Clear(); } }
+        public void RevokeTokens() { lock (gate) { accessTokens.Clear(); refreshTokens.Clear(); SaveTokens(); } }
         /// <summary>Reads the data file again.</summary>
         public void Reload() => Store = new Store(DataFile);
 
@@ -256,6 +266,7 @@ namespace WebServiceStub
                 accessTokens[access] = DateTime.UtcNow.AddSeconds(life);
                 refreshTokens[next] = id;
                 issued++;
+                SaveTokens();
                 return (200, new JObject { ["token_type"] = "Bearer", ["expires_in"] = life, ["access_token"] = access, ["refresh_token"] = next });
             }
         }
