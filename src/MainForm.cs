@@ -56,14 +56,20 @@ namespace Barcode_Printer
             loadingBranches = false;
 
             if (current != null)
-                SelectBranch(current);
+                await SelectBranch(current);
         }
 
-        private void SelectBranch(Branch branch)
+        /// <summary>
+        /// Ends by searching again, so the found products show the chosen branch's prices.
+        /// </summary>
+        private async Task SelectBranch(Branch branch)
         {
             GlobalVariable.Branch = branch;
             if (!GlobalVariable.Settings.DesignSettings.UseWebApi)
+            {
+                await SearchProducts();
                 return;
+            }
 
             GlobalVariable.SyncBranch_ID = branch.Id;
 
@@ -80,6 +86,9 @@ namespace Barcode_Printer
             }
             SetMissingBranchCodes();
             RefreshLabelList();
+            // The refresh left the last refreshed product alone in the search cache; the search
+            // fills it again with the found ones, so that they can still be added.
+            await SearchProducts();
         }
 
         #endregion
@@ -182,7 +191,11 @@ namespace Barcode_Printer
             RefreshLabelList();
         }
 
-        private void Import()
+        /// <summary>
+        /// Ends by searching again: a web import leaves only the sheet's products in the search
+        /// cache, and the search fills it again with the found ones, so that they can be added.
+        /// </summary>
+        private async Task Import()
         {
             using (ImportForm importForm = new ImportForm())
             {
@@ -192,6 +205,7 @@ namespace Barcode_Printer
 
             SetMissingBranchCodes();
             RefreshLabelList();
+            await SearchProducts();
         }
 
         /// <summary>
@@ -252,12 +266,12 @@ namespace Barcode_Printer
             await LoadForm();
         }
 
-        private void cbBranch_SelectedIndexChanged(object sender, EventArgs e)
+        private async void cbBranch_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (loadingBranches || !(cbBranch.SelectedItem is Branch branch))
                 return;
 
-            SelectBranch(branch);
+            await SelectBranch(branch);
             // The sample sticker prints the branch code.
             UpdateAllPanels();
         }
@@ -296,9 +310,9 @@ namespace Barcode_Printer
             await AddSelectedProduct();
         }
 
-        private void btnImport_Click(object sender, EventArgs e)
+        private async void btnImport_Click(object sender, EventArgs e)
         {
-            Import();
+            await Import();
         }
 
         private void btnSettings_Click(object sender, EventArgs e)

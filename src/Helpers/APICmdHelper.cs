@@ -83,7 +83,7 @@ namespace Barcode_Printer.Helpers
         #endregion
         /// <summary>
         /// Needs a url with {0} for page size and {1} for page number, such as per_page_page_only.
-        /// For total_pages 3 it gives "?per_page=10&amp;page=1", then page=2 and page=3. Zero pages
+        /// For per_page 10 and total_pages 3 it gives "?per_page=10&amp;page=1", then page=2 and page=3. Zero pages
         /// give an empty list. A null page, or any exception such as a FormatException from a bad
         /// template, gives null.
         /// </summary>
@@ -95,8 +95,7 @@ namespace Barcode_Printer.Helpers
                     return null;
                 List<string> links = new List<string>();
                 int size = page.total;
-                // Always 10, whatever page size the Pagination came from.
-                int pageSize = 10; //Per Page
+                int pageSize = page.per_page; //Per Page
                 int pageCtr = 1;
                 string l = "";
                 for (var i = 0; i < page.total_pages; i++)

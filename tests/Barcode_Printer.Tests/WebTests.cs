@@ -1,7 +1,8 @@
 /*
  * Web mode against the replacement back office service, started in-process on a free loopback
- * port for the test class: the access token, branches, product search and refresh, sheet import
- * and the repository's paged, single and posted calls.
+ * port for the test class: the access token, branches, product search and refresh, sheet import,
+ * the main window's search after a branch change or an import, and the repository's paged, single
+ * and posted calls.
  */
 using Barcode_Printer.Enums;
 using Barcode_Printer.Helpers;
@@ -119,28 +120,6 @@ namespace Barcode_Printer.Tests
             Assert.Same(crackers, ProductsController.Products[2]);
         }
 
-        [Fact]
-        public async Task ChosenBranchRefreshesTheListedProduct()
-        {
-            var branches = await BranchesController.GetBranches();
-            Assert.Equal("NT10 KB11 WH12", string.Join(" ", branches.Select(b => b.Code)));
-            await ProductsController.SearchProducts("sesame", SearchEnumcs.ProductName);
-            var listed = ProductsController.GetProductInfo(2);
-            Assert.Equal(15.00m, listed.SellingPrice);
-
-            using (var form = new MainForm())
-            {
-                listed.PrintCount = 3;
-                form.BarcodeList.Add(listed);
-                typeof(MainForm).GetMethod("SelectBranch", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { branches[1] });
-
-                var refreshed = form.BarcodeList.Single();
-                Assert.Equal(branches[1].Id, GlobalVariable.SyncBranch_ID);
-                Assert.Equal("15.50 09/26 KB11 3", refreshed.SellingPrice + " " + refreshed.ReceivedDate + " " + refreshed.BranchCode + " " + refreshed.PrintCount);
-                Assert.Same(refreshed, ProductsController.GetProductInfo(2));
-            }
-        }
-
         [Theory]
         [InlineData(ImportTransactionType.PurchaseOrder, "PO-0001", "1:30: 2:12:489123450002 4:10:")]
         [InlineData(ImportTransactionType.PurchaseInbound, "PR-0001", "2:20:489123450002 3:6:489123450004 5:48:")]
@@ -169,8 +148,9 @@ namespace Barcode_Printer.Tests
 
         /// <summary>
         /// Mono posts to a Windows Forms synchronization context through a control made on the
-        /// first thread that used one, which need not be this test's; so the worker's completion
-        /// is posted to the form itself, as on the program's one UI thread.
+        /// first thread that used one, which need not be this test's; so the awaits and the
+        /// worker's completions are posted to a form of this thread, as on the program's one UI
+        /// thread, while the scenario runs in that form's message loop.
         /// </summary>
         sealed class FormContext : SynchronizationContext
         {
@@ -179,51 +159,132 @@ namespace Barcode_Printer.Tests
             public override void Post(SendOrPostCallback d, object state) => form.BeginInvoke(d, state);
         }
 
-        /// <summary>
-        /// A mistyped sheet number and then the right one, each with Enter, in one ImportForm:
-        /// the sheet is merged once.
-        /// </summary>
-        [Fact]
-        public void ImportFormMergesTheSheetIntoTheLabelListOnce()
+        static void OnUiThread(Func<Task> scenario)
         {
-            var list = new List<Product> { new Product { Id = 2, PrintCount = 1 } };
             var context = SynchronizationContext.Current;
             WindowsFormsSynchronizationContext.AutoInstall = false;
+            Exception failure = null;
             try
             {
-                var form = new ImportForm { BarcodeList = list };
-                SynchronizationContext.SetSynchronizationContext(new FormContext(form));
-                var worker = (System.ComponentModel.BackgroundWorker)typeof(ImportForm)
-                    .GetField("backgroundWorker1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                var search = form.Controls.Find("txtImportSearch", true)[0];
-                Action<string> enter = sheet =>
+                var host = new Form();
+                SynchronizationContext.SetSynchronizationContext(new FormContext(host));
+                host.Shown += async (s, e) =>
                 {
-                    search.Text = sheet;
-                    typeof(ImportForm).GetMethod("ImportForm_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(form, new object[] { form, new KeyEventArgs(Keys.Return) });
+                    try { await scenario(); }
+                    catch (Exception ex) { failure = ex; }
+                    host.Close();
                 };
-                form.Shown += (s, e) =>
-                {
-                    new System.Windows.Forms.Timer { Interval = 20000, Enabled = true }.Tick += (t, a) => form.Close();
-                    ((ComboBox)form.Controls.Find("cbImportSource", true)[0]).SelectedIndex = 1;
-                    enter("PR-NONE");
-                    System.ComponentModel.RunWorkerCompletedEventHandler retry = null;
-                    worker.RunWorkerCompleted += retry = (w, x) =>
-                    {
-                        worker.RunWorkerCompleted -= retry;
-                        form.BeginInvoke(new Action(() => enter("PR-0001")));
-                    };
-                };
-                form.ShowDialog();
+                host.ShowDialog();
             }
             finally
             {
                 WindowsFormsSynchronizationContext.AutoInstall = true;
                 SynchronizationContext.SetSynchronizationContext(context);
             }
+            if (failure != null)
+                throw new TargetInvocationException(failure);
+        }
 
-            Assert.Equal(new[] { "No record found for sheet number PR-NONE." }, TestEnvironment.TakeMessages());
-            Assert.Equal("2:21 3:6 5:48", string.Join(" ", list.Select(p => p.Id + ":" + p.PrintCount)));
+        static Task Run(MainForm form, string method, params object[] args) =>
+            (Task)typeof(MainForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+
+        static Task Search(MainForm form, string text)
+        {
+            form.SetControlSetting();
+            form.Controls.Find("txtSearch", true)[0].Text = text;
+            return Run(form, "SearchProducts");
+        }
+
+        /// <summary>
+        /// Adds the found product of the given Id through the main window's search grid.
+        /// </summary>
+        static Task AddFound(MainForm form, long id)
+        {
+            var grid = (DataGridView)form.Controls.Find("dgvSearch", true)[0];
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells["dgvcWid"].Value == id).Cells[1];
+            return Run(form, "AddSelectedProduct");
+        }
+
+        /// <summary>
+        /// A branch change refreshes the listed product and searches again, so a found product
+        /// that is not listed yet can still be added, with the chosen branch's price.
+        /// </summary>
+        [Fact]
+        public void ChosenBranchRefreshesTheListedProductAndTheFoundOnes() => OnUiThread(async () =>
+        {
+            var branches = await BranchesController.GetBranches();
+            Assert.Equal("NT10 KB11 WH12", string.Join(" ", branches.Select(b => b.Code)));
+            using (var form = new MainForm())
+            {
+                await Search(form, "e");
+                await AddFound(form, 2);
+                var listed = form.BarcodeList.Single();
+                Assert.Equal(15.00m, listed.SellingPrice);
+                listed.PrintCount = 3;
+
+                await Run(form, "SelectBranch", branches[1]);
+
+                var refreshed = form.BarcodeList.Single();
+                Assert.Equal(branches[1].Id, GlobalVariable.SyncBranch_ID);
+                Assert.Equal("15.50 09/26 KB11 3", refreshed.SellingPrice + " " + refreshed.ReceivedDate + " " + refreshed.BranchCode + " " + refreshed.PrintCount);
+                await AddFound(form, 1);
+                Assert.Equal("2:15.50 1:8.90", string.Join(" ", form.BarcodeList.Select(p => p.Id + ":" + p.SellingPrice)));
+            }
+        });
+
+        /// <summary>
+        /// A mistyped sheet number and then the right one, each with Enter, in the main window's
+        /// ImportForm: the sheet is merged once, and a found product can still be added after.
+        /// </summary>
+        [Fact]
+        public void ImportFormMergesTheSheetIntoTheLabelListOnce() => OnUiThread(async () =>
+        {
+            using (var form = new MainForm())
+            {
+                form.BarcodeList.Add(new Product { Id = 2, PrintCount = 1 });
+                await Search(form, "tea");
+                var timer = new System.Windows.Forms.Timer { Interval = 100, Enabled = true };
+                timer.Tick += (t, a) =>
+                {
+                    var import = Application.OpenForms.OfType<ImportForm>().FirstOrDefault(f => f.Visible);
+                    if (import == null)
+                        return;
+                    timer.Dispose();
+                    new System.Windows.Forms.Timer { Interval = 20000, Enabled = true }.Tick += (u, b) => import.Close();
+                    var worker = (System.ComponentModel.BackgroundWorker)typeof(ImportForm)
+                        .GetField("backgroundWorker1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(import);
+                    var search = import.Controls.Find("txtImportSearch", true)[0];
+                    Action<string> enter = sheet =>
+                    {
+                        search.Text = sheet;
+                        typeof(ImportForm).GetMethod("ImportForm_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(import, new object[] { import, new KeyEventArgs(Keys.Return) });
+                    };
+                    ((ComboBox)import.Controls.Find("cbImportSource", true)[0]).SelectedIndex = 1;
+                    enter("PR-NONE");
+                    System.ComponentModel.RunWorkerCompletedEventHandler retry = null;
+                    worker.RunWorkerCompleted += retry = (w, x) =>
+                    {
+                        worker.RunWorkerCompleted -= retry;
+                        import.BeginInvoke(new Action(() => enter("PR-0001")));
+                    };
+                };
+
+                await Run(form, "Import");
+
+                Assert.Equal(new[] { "No record found for sheet number PR-NONE." }, TestEnvironment.TakeMessages());
+                Assert.Equal("2:21 3:6 5:48", string.Join(" ", form.BarcodeList.Select(p => p.Id + ":" + p.PrintCount)));
+                await AddFound(form, 1);
+                Assert.Equal("1:8.50", form.BarcodeList.Last().Id + ":" + form.BarcodeList.Last().SellingPrice);
+            }
+        });
+
+        [Fact]
+        public void PageLinksCarryThePaginationsPageSize()
+        {
+            var links = APICmdHelper.GetLinksPerPage(new Pagination { per_page = 25, total_pages = 2 }, APICmdHelper.per_page_page_only);
+
+            Assert.Equal(new[] { "?per_page=25&page=1", "?per_page=25&page=2" }, links);
         }
 
         [Fact]
