@@ -65,29 +65,26 @@ namespace Barcode_Printer
         private async Task SelectBranch(Branch branch)
         {
             GlobalVariable.Branch = branch;
-            if (!GlobalVariable.Settings.DesignSettings.UseWebApi)
+            if (GlobalVariable.Settings.DesignSettings.UseWebApi)
             {
-                await SearchProducts();
-                return;
-            }
+                GlobalVariable.SyncBranch_ID = branch.Id;
 
-            GlobalVariable.SyncBranch_ID = branch.Id;
-
-            // The web service gives the prices of the chosen branch, so the listed products are
-            // fetched again, keeping their print counts.
-            for (int i = 0; i < BarcodeList.Count; i++)
-            {
-                List<Product> updated = ProductsController.GetUpdatedData(BarcodeList[i]);
-                if (updated.Count > 0)
+                // The web service gives the prices of the chosen branch, so the listed products
+                // are fetched again, keeping their print counts.
+                for (int i = 0; i < BarcodeList.Count; i++)
                 {
-                    updated[0].PrintCount = BarcodeList[i].PrintCount;
-                    BarcodeList[i] = updated[0];
+                    List<Product> updated = ProductsController.GetUpdatedData(BarcodeList[i]);
+                    if (updated.Count > 0)
+                    {
+                        updated[0].PrintCount = BarcodeList[i].PrintCount;
+                        BarcodeList[i] = updated[0];
+                    }
                 }
+                SetMissingBranchCodes();
+                RefreshLabelList();
             }
-            SetMissingBranchCodes();
-            RefreshLabelList();
-            // The refresh left the last refreshed product alone in the search cache; the search
-            // fills it again with the found ones, so that they can still be added.
+            // In web mode the refresh left the last refreshed product alone in the search cache;
+            // the search fills it again with the found ones, so that they can still be added.
             await SearchProducts();
         }
 
