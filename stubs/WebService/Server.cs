@@ -61,8 +61,6 @@ namespace WebServiceStub
 
         /// <summary>Makes every access token issued so far expired; refresh tokens stay usable.</summary>
         public void ExpireTokens() { lock (gate) { foreach (var k in accessTokens.Keys.ToList()) accessTokens[k] = DateTime.MinValue; SaveTokens(); } }
-        /// <summary>Forgets every access and refresh token.</summary>
-        public void RevokeTokens() { lock (gate) { accessTokens.Clear(); refreshTokens.Clear(); SaveTokens(); } }
         /// <summary>Reads the data file again.</summary>
         public void Reload() => Store = new Store(DataFile);
 
