@@ -115,6 +115,8 @@ namespace Barcode_Printer
         public int LocationId { get; set; }
         public string ClientID { get; set; }
         public string CliTerSec { get; set; }
+        public string UserName { get; set; }
+        public string Password { get; set; }
         public int MaxItemsPerBatch { get; set; }
         public string PingHost { get; set; }
 

@@ -44,7 +44,7 @@ namespace Barcode_Printer.Helpers
 
         public static string product_search_name = "products?search=name={0}|optr=like";
         public static string product_search_desc = "products?search=description={0}|optr=like";
-        public static string product_search_chinesename = "products?search=chinesename={0}|optr=like";
+        public static string product_search_chinesename = "products?search=chinese_name={0}|optr=like";
         public static string product_search_stockno = "products?search=stock_no={0}|optr=like";
         public static string product_search_barcodes = "products?search=barcodes.code={0}|optr=like";
         public static string product_search_selected = "products-set";

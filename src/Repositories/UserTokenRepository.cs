@@ -1,7 +1,8 @@
 /*
  * Holds the client access token for the point-of-sale web service and keeps it in the sync
- * settings file. init loads the client id and secret from that file, and SetUserToken then copies
- * any stored token, refresh token and expiry into the instance. GetUserToken decides whether to
+ * settings file. init loads the client id and secret, and the fallback user name and password,
+ * from that file, and SetUserToken then copies any stored token, refresh token and expiry into
+ * the instance. GetUserToken decides whether to
  * reuse that token, refresh it, or request a new one with client credentials. Every successful
  * request or refresh overwrites the three token fields and calls Save, which writes them back into
  * the same settings object and file, so the next instance starts from them. Failures return null,
@@ -21,12 +22,6 @@ namespace Barcode_Printer.Repositories
 {
     public class UserTokenRepository
     {
-        /// <summary>
-        /// Fallback credentials that init assigns; only the four-argument constructor replaces
-        /// them.
-        /// </summary>
-        private const string _defaultUserName = "superadmin";
-        private const string _defaultPassword = "<default-password>";
         /// <summary>
         /// Backing field for expire_in. DateTime.MinValue means no expiry is known, and
         /// GetUserToken treats that as having no token.
@@ -73,8 +68,10 @@ namespace Barcode_Printer.Repositories
             client_secret = currentSetting.CliTerSec;
             expire_in = DateTime.MinValue;
             authorization = "";
-            username = _defaultUserName;
-            password = _defaultPassword;
+            // Fallback credentials from the settings file; only the four-argument constructor
+            // replaces them.
+            username = currentSetting.UserName;
+            password = currentSetting.Password;
             refresh_token = "";
         }
 
@@ -204,7 +201,7 @@ namespace Barcode_Printer.Repositories
                 DateTime convertedExpireDate = DataConverter.DateParser(expires_in);
                 this.refresh_token = token.refresh_token;
                 this.expire_in = convertedExpireDate;
-                this.authorization = token.token;
+                this.authorization = "Bearer " + token.token;
 
                 // Save runs after all three fields are set, so the file receives the new token,
                 // refresh token and expiry together.
@@ -245,7 +242,7 @@ namespace Barcode_Printer.Repositories
                 DateTime convertedExpireDate = DataConverter.DateParser(expires_in);
                 this.refresh_token = token.refresh_token;
                 this.expire_in = convertedExpireDate;
-                this.authorization = token.token;
+                this.authorization = "Bearer " + token.token;
 
                 Save();
                 return this;
@@ -259,7 +256,8 @@ namespace Barcode_Printer.Repositories
         /// <summary>
         /// Sends a RefreshToken body holding the client id, the secret, the client-credentials
         /// grant name and the stored refresh token. On success it replaces and saves all three
-        /// token fields, as a new request does.
+        /// token fields, as a new request does. A response without a token fails as no response
+        /// does, so GetUserToken then requests a new one.
         /// </summary>
         public async Task<UserTokenRepository> RefreshUserToken()
         {
@@ -274,7 +272,7 @@ namespace Barcode_Printer.Repositories
                 };
                 var refreshtoken = await POS_WebService.PostAsync<UserAccessTokenJson>("", refreshToken, GrantType.client_credentials, Ctx);
 
-                if (refreshtoken == null)
+                if (refreshtoken == null || refreshtoken.token == null)
                 {
                     MessageBoxHelper.ShowErrorMessage("Refresh token: No server response or invalid client credentials.");
                     return null;
@@ -285,7 +283,7 @@ namespace Barcode_Printer.Repositories
                 DateTime convertedExpireDate = DataConverter.DateParser(expires_in);
                 this.refresh_token = refreshtoken.refresh_token;
                 this.expire_in = convertedExpireDate;
-                this.authorization = refreshtoken.token;
+                this.authorization = "Bearer " + refreshtoken.token;
 
                 Save();
 
@@ -303,7 +301,8 @@ namespace Barcode_Printer.Repositories
         /// </summary>
         private void Save()
         {
-            currentSetting.CliAccTkn = authorization;
+            // The file keeps the bare token, and SetUserToken puts the scheme back.
+            currentSetting.CliAccTkn = authorization.Substring("Bearer ".Length);
             currentSetting.CliRefTkn = refresh_token;
             currentSetting.CliValDte = expire_in;
 

@@ -23,8 +23,7 @@ namespace Barcode_Printer.WebService
 
         /// <summary>
         /// Token requests (any grant type but none) go without authorization. The repository holds
-        /// "Bearer " plus the token after loading it from the file, and the bare token after a
-        /// request, so the prefix is taken off before the header is set.
+        /// "Bearer " plus the token, so the prefix is taken off before the header is set.
         /// </summary>
         public static void SetDefaultHeaders(GrantType grantType, UserTokenRepository usertoken)
         {

@@ -83,13 +83,13 @@ namespace Barcode_Printer.WebService
                 SetDefaultHeaders(grantType);
                 HttpResponseMessage response = await POS_HttpClient.httpClient.GetAsync(Url + url, ctx);
 
-                //Check HTTP response Null
-                if (response == null)
+                //Check HTTP response Null or an error status
+                if (response == null || !response.IsSuccessStatusCode)
                 {
                     return null;
                 }
 
-                T result = JsonConvert.DeserializeObject<T>(JObject.Parse(response.Content.ReadAsStringAsync().Result).ToString());
+                T result = JsonConvert.DeserializeObject<T>(await response.Content.ReadAsStringAsync());
                 return result;
             }
             catch (OperationCanceledException)
@@ -129,7 +129,7 @@ namespace Barcode_Printer.WebService
                 result.EnsureSuccessStatusCode();
                 if (result.IsSuccessStatusCode)
                 {
-                    return result.RequestMessage.Content.ToString();
+                    return await result.Content.ReadAsStringAsync();
                 }
                 else return null;
             }
@@ -137,7 +137,7 @@ namespace Barcode_Printer.WebService
             {
 
             }
-            catch (HttpRequestException)
+            catch (Exception)
             {
             }
 
@@ -284,9 +284,10 @@ namespace Barcode_Printer.WebService
 
         public static async Task<HttpResponseMessage> PatchAsync(string url, string data, CancellationToken ctx)
         {
-            HttpResponseMessage response = new HttpResponseMessage();
+            HttpResponseMessage response = null;
             try
             {
+                SetDefaultHeaders(GrantType.none);
                 using (var RequestMessage = new HttpRequestMessage(new HttpMethod("PATCH"), Url + url))
                 {
                     RequestMessage.Content = new StringContent(data, Encoding.UTF8, "application/json");
@@ -323,9 +324,10 @@ namespace Barcode_Printer.WebService
 
         public static async Task<HttpResponseMessage> PatchAsync(string url, HttpContent data, CancellationToken ctx)
         {
-            HttpResponseMessage response = new HttpResponseMessage();
+            HttpResponseMessage response = null;
             try
             {
+                SetDefaultHeaders(GrantType.none);
                 using (var RequestMessage = new HttpRequestMessage(new HttpMethod("PATCH"), Url + url))
                 {
                     RequestMessage.Content = data;

@@ -54,7 +54,6 @@ namespace WebServiceStub
             switch (field.ToLowerInvariant())
             {
                 case "barcode": case "barcodes.code": case "code": return Barcodes(p);
-                case "chinesename": return new[] { (string)p["chinese_name"] };
                 default: return p[field.ToLowerInvariant()] is JValue v ? new[] { v.Type == JTokenType.Null ? null : v.ToString(Inv) } : null;
             }
         }

@@ -78,7 +78,7 @@ namespace Barcode_Printer.Tests
         {
             int issued = server.TokensIssued;
             string token = (string)SyncFile()["CliAccTkn"];
-            Assert.Equal(token, POS_WebService.usertoken.authorization);
+            Assert.Equal("Bearer " + token, POS_WebService.usertoken.authorization);
 
             POS_WebService.usertoken = new UserTokenRepository();
             Assert.Equal("Bearer " + token, POS_WebService.usertoken.authorization);
@@ -90,9 +90,64 @@ namespace Barcode_Printer.Tests
             POS_WebService.usertoken = new UserTokenRepository();
             Assert.Equal(issued + 1, server.TokensIssued);
             Assert.Empty(TestEnvironment.TakeMessages());
-            Assert.NotEqual(token, POS_WebService.usertoken.authorization);
-            Assert.Equal(POS_WebService.usertoken.authorization, (string)SyncFile()["CliAccTkn"]);
+            Assert.NotEqual("Bearer " + token, POS_WebService.usertoken.authorization);
+            Assert.Equal(POS_WebService.usertoken.authorization, "Bearer " + (string)SyncFile()["CliAccTkn"]);
             Assert.Equal(3, (await BranchesController.GetBranches()).Count);
+        }
+
+        static void UseHost(string host)
+        {
+            GlobalVariable.WebApiHost = host;
+            POS_WebService.Initialize();
+        }
+
+        [Fact]
+        public async Task ARefreshAnsweredWithoutATokenFallsBackToANewRequest()
+        {
+            using (var proxy = new Proxy(server.BaseUrl))
+            {
+                UseHost(proxy.BaseUrl);
+                int tokenCalls = 0;
+                proxy.Change = (path, answer) => path.EndsWith("oauth/token") && tokenCalls++ == 0 ? Tuple.Create(200, "{}") : answer;
+                var user = POS_WebService.usertoken;
+                user.expire_in = DateTime.Now.AddMinutes(-1);
+
+                Assert.Same(user, await user.GetUserToken());
+
+                Assert.Equal(2, tokenCalls);
+                Assert.Equal("Bearer " + (string)SyncFile()["CliAccTkn"], user.authorization);
+                Assert.NotEqual("Bearer ", user.authorization);
+                Assert.Equal(new[] { "Refresh token: No server response or invalid client credentials." }, TestEnvironment.TakeMessages());
+            }
+        }
+
+        /// <summary>
+        /// A post gives the response body; an error status, a body that is no JSON object and a
+        /// failed connection give null, while a JSON array is read; a patch goes to the client API
+        /// with the token, even after a token request.
+        /// </summary>
+        [Fact]
+        public async Task WebClientGivesTheBodyOrNullAndPatchesTheApiWithTheToken()
+        {
+            var ct = CancellationToken.None;
+            Assert.Contains("Jasmine", await POS_WebService.PostAsyncString(APICmdHelper.product_search_selected, new long[] { 1 }, ct));
+            Assert.Null(await POS_WebService.GetAsyncT<RootObject<BranchJson>>("nothing", ct));
+            await POS_WebService.usertoken.RequestUserAuthorization();
+            var patched = await POS_WebService.PatchAsync("branches/10", "{}", ct);
+            Assert.Equal(HttpStatusCode.NotFound, patched.StatusCode);
+            Assert.Equal(POS_WebService.APIAddress_Client + "branches/10", patched.RequestMessage.RequestUri.ToString());
+
+            using (var proxy = new Proxy(server.BaseUrl))
+            {
+                UseHost(proxy.BaseUrl);
+                proxy.Change = (path, answer) => path.Contains("products-set") ? Tuple.Create(500, "Server Error")
+                    : path.Contains("branches") ? Tuple.Create(200, "[" + answer.Item2 + "]") : answer;
+                Assert.Null(await POS_WebService.PostAsyncString(APICmdHelper.product_search_selected, new long[] { 1 }, ct));
+                Assert.Equal(3, Assert.Single(await POS_WebService.GetAsyncT<List<RootObject<BranchJson>>>(APICmdHelper.branch_list, ct)).values.data.Count);
+            }
+            UseHost("http://127.0.0.1:" + Proxy.FreePort() + "/");
+            Assert.Null(await POS_WebService.PatchAsync("branches/10", "{}", ct));
+            Assert.Null(await POS_WebService.PatchAsync("branches/10", new System.Net.Http.StringContent("{}"), ct));
         }
 
         [Fact]
@@ -296,6 +351,8 @@ namespace Barcode_Printer.Tests
 
             var all = await repo.Sync(APICmdHelper.product_list + APICmdHelper.per_page_page_only, CancellationToken.None, first);
             Assert.Equal(new[] { 1, 2, 3, 4, 5 }, all.Select(p => p.Id));
+            var chinese = await repo.PullDataAsync<ProductJson>(string.Format(APICmdHelper.product_search_chinesename, "綠茶"), CancellationToken.None);
+            Assert.Equal(1, Assert.Single(chinese.values.data).Id);
 
             var receipt = await repo.PullSingleDataAsync<PurchaseInboundJson>(string.Format(APICmdHelper.purchase_inbound, "PR-0001"), CancellationToken.None);
             Assert.Equal("DR-77810", receipt.DrNo);
