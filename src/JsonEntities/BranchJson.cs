@@ -15,6 +15,7 @@ namespace Barcode_Printer.JsonEntities
         public string name { get; set; }
         public string address { get; set; }
         public string contact { get; set; }
+        [JsonProperty("business_name")]
         public string businessname { get; set; }
 
         [JsonProperty("created_by")]

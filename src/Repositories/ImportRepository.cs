@@ -128,7 +128,7 @@ namespace Barcode_Printer.Repositories
                 }
                 else
                 {
-                    if (result["errors"]["show.failed"].ToString().Length > 0)
+                    if ((result["errors"] as JObject)?["show.failed"]?.ToString().Length > 0)
                     {
                         MessageBox.Show(result["errors"]["show.failed"][0].ToString());
                     }

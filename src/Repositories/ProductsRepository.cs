@@ -73,6 +73,7 @@ namespace Barcode_Printer.Repositories
                 if (products == null || Ctx.IsCancellationRequested)
                 {
                     MessageBoxHelper.ShowErrorMessage("Product Not Found!.");
+                    return null;
                 }
                 if (products.isSuccessful && products.values != null)
                 {
@@ -83,7 +84,7 @@ namespace Barcode_Printer.Repositories
                                                                   ID = pl.Id,
                                                                   Stock_No = pl.Stock_No,
                                                                   System_Barcode = pl.Barcodes.data.FirstOrDefault()?.Code,
-                                                                  Client_Barcode = pl.Barcodes.data.FirstOrDefault()?.Code,
+                                                                  Client_Barcode = pl.Barcodes.data.ElementAtOrDefault(1)?.Code,
                                                                   Name = pl.Name,
                                                                   Description = pl.Description,
                                                                   Chinese_Name = pl.Chinese_Name,
@@ -147,7 +148,7 @@ namespace Barcode_Printer.Repositories
                                     string clientBarcode2 = ps.Barcodes.data[2].Code;
                                 }
                             }
-                            else if (ps.DefaultBarcode == ps.Barcodes.data[1].Code)
+                            else if (ps.Barcodes.data.Count > 1 && ps.DefaultBarcode == ps.Barcodes.data[1].Code)
                             {
                                 systemBarcode = ps.Barcodes.data[1].Code;
 
@@ -161,7 +162,7 @@ namespace Barcode_Printer.Repositories
                                     string clientBarcode2 = ps.Barcodes.data[2].Code;
                                 }
                             }
-                            else if (ps.DefaultBarcode == ps.Barcodes.data[2].Code)
+                            else if (ps.Barcodes.data.Count > 2 && ps.DefaultBarcode == ps.Barcodes.data[2].Code)
                             {
                                 systemBarcode = ps.Barcodes.data[2].Code;
 
@@ -306,6 +307,7 @@ namespace Barcode_Printer.Repositories
                     {
                         foreach (var ps in response)
                         {
+                            systemBarcode = "";
                             clientBarcode1 = "";
                             _receivedDateDictionary = new Dictionary<long, string>();
                             foreach (var item in ps.ReceivedDates)
@@ -330,7 +332,7 @@ namespace Barcode_Printer.Repositories
                                         string clientBarcode2 = ps.Barcodes.data[2].Code;
                                     }
                                 }
-                                else if (ps.DefaultBarcode == ps.Barcodes.data[1].Code)
+                                else if (ps.Barcodes.data.Count > 1 && ps.DefaultBarcode == ps.Barcodes.data[1].Code)
                                 {
                                     systemBarcode = ps.Barcodes.data[1].Code;
 
@@ -344,7 +346,7 @@ namespace Barcode_Printer.Repositories
                                         string clientBarcode2 = ps.Barcodes.data[2].Code;
                                     }
                                 }
-                                else if (ps.DefaultBarcode == ps.Barcodes.data[2].Code)
+                                else if (ps.Barcodes.data.Count > 2 && ps.DefaultBarcode == ps.Barcodes.data[2].Code)
                                 {
                                     systemBarcode = ps.Barcodes.data[2].Code;
 
@@ -451,6 +453,8 @@ namespace Barcode_Printer.Repositories
                     {
                         foreach (var ps in response)
                         {
+                            systemBarcode = "";
+                            clientBarcode1 = "";
                             if (ps.Barcodes.data.Count > 0)
                             {
                                 if (ps.DefaultBarcode == null || ps.DefaultBarcode == ps.Barcodes.data[0].Code)
@@ -467,7 +471,7 @@ namespace Barcode_Printer.Repositories
                                         string clientBarcode2 = ps.Barcodes.data[2].Code;
                                     }
                                 }
-                                else if (ps.DefaultBarcode == ps.Barcodes.data[1].Code)
+                                else if (ps.Barcodes.data.Count > 1 && ps.DefaultBarcode == ps.Barcodes.data[1].Code)
                                 {
                                     systemBarcode = ps.Barcodes.data[1].Code;
 
@@ -481,7 +485,7 @@ namespace Barcode_Printer.Repositories
                                         string clientBarcode2 = ps.Barcodes.data[2].Code;
                                     }
                                 }
-                                else if (ps.DefaultBarcode == ps.Barcodes.data[2].Code)
+                                else if (ps.Barcodes.data.Count > 2 && ps.DefaultBarcode == ps.Barcodes.data[2].Code)
                                 {
                                     systemBarcode = ps.Barcodes.data[2].Code;
 
@@ -583,6 +587,7 @@ namespace Barcode_Printer.Repositories
                     {
                         foreach (var ps in response)
                         {
+                            systemBarcode = "";
                             clientBarcode1 = "";
                             if (ps.Barcodes.data.Count > 0)
                             {
@@ -600,7 +605,7 @@ namespace Barcode_Printer.Repositories
                                         string clientBarcode2 = ps.Barcodes.data[2].Code;
                                     }
                                 }
-                                else if (ps.DefaultBarcode == ps.Barcodes.data[1].Code)
+                                else if (ps.Barcodes.data.Count > 1 && ps.DefaultBarcode == ps.Barcodes.data[1].Code)
                                 {
                                     systemBarcode = ps.Barcodes.data[1].Code;
 
@@ -614,7 +619,7 @@ namespace Barcode_Printer.Repositories
                                         string clientBarcode2 = ps.Barcodes.data[2].Code;
                                     }
                                 }
-                                else if (ps.DefaultBarcode == ps.Barcodes.data[2].Code)
+                                else if (ps.Barcodes.data.Count > 2 && ps.DefaultBarcode == ps.Barcodes.data[2].Code)
                                 {
                                     systemBarcode = ps.Barcodes.data[2].Code;
 
@@ -725,7 +730,7 @@ namespace Barcode_Printer.Repositories
             {
 
             }
-            return null;
+            return new string[1];
         }
 
         public async Task<string[]> GetCategoryTask(string id)
@@ -786,7 +791,7 @@ namespace Barcode_Printer.Repositories
             {
 
             }
-            return null;
+            return new string[] { "000", "", "000" };
         }
 
         public async Task<Dictionary<Product, decimal>> GetPurchaseInboundProducts(PurchaseInboundJson data)

@@ -175,6 +175,37 @@ namespace Barcode_Printer.Tests
             Assert.Same(crackers, ProductsController.Products[2]);
         }
 
+        /// <summary>
+        /// Products whose default barcode is none of theirs, or whose category and supplier can't
+        /// be read, still come back, with blank codes; the repository's search table gives the
+        /// second barcode as the client one.
+        /// </summary>
+        [Fact]
+        public async Task ProductsComeBackWhenTheirDefaultBarcodeOrCodesCannotBeRead()
+        {
+            var table = await new ProductsRepository().SearchProduct("SN-", SearchEnumcs.StockNo, 0);
+            Assert.Equal("4891234500024 012345678905", table.Rows[0]["System_Barcode"] + " " + table.Rows[0]["Client_Barcode"]);
+            using (var proxy = new Proxy(server.BaseUrl))
+            {
+                UseHost(proxy.BaseUrl);
+                proxy.Change = (path, answer) =>
+                {
+                    if (path.Contains("categories/") || path.Contains("suppliers/"))
+                        return Tuple.Create(500, "");
+                    var body = JObject.Parse(answer.Item2);
+                    foreach (var product in body.SelectTokens("values.data[*]").Concat(body.SelectTokens("values[*]")))
+                        product["default_barcode"] = "0";
+                    return Tuple.Create(answer.Item1, body.ToString());
+                };
+
+                var found = await new ProductsRepository().GetProducts("e", SearchEnumcs.ProductName, 0);
+
+                Assert.Equal("1 2 3 4 5", string.Join(" ", found.Select(p => p.Id)));
+                Assert.All(found, p => Assert.Equal("000 000 ", p.CategoryCode + " " + p.DepartmentCode + " " + p.SupplierCode));
+                Assert.Equal(3, (await new ProductsRepository().GetProductById("3")).Id);
+            }
+        }
+
         [Theory]
         [InlineData(ImportTransactionType.PurchaseOrder, "PO-0001", "1:30: 2:12:489123450002 4:10:")]
         [InlineData(ImportTransactionType.PurchaseInbound, "PR-0001", "2:20:489123450002 3:6:489123450004 5:48:")]
@@ -199,6 +230,20 @@ namespace Barcode_Printer.Tests
         {
             Assert.Null(await new ImportRepository(ImportTransactionType.PurchaseOrder).GetTransaction(sheet));
             Assert.Equal(new[] { message }, TestEnvironment.TakeMessages());
+        }
+
+        [Fact]
+        public async Task ImportShowsTheGeneralMessageForAFailureWithoutItsErrorKey()
+        {
+            using (var proxy = new Proxy(server.BaseUrl))
+            {
+                UseHost(proxy.BaseUrl);
+                proxy.Change = (path, answer) => Tuple.Create(answer.Item1, answer.Item2.Replace("show.failed", "other"));
+
+                Assert.Null(await new ImportRepository(ImportTransactionType.PurchaseOrder).GetTransaction("PO-0009"));
+
+                Assert.Equal(new[] { "Unable to find Purchase Order sheet number for this branch." }, TestEnvironment.TakeMessages());
+            }
         }
 
         /// <summary>
