@@ -35,7 +35,9 @@ namespace Barcode_Printer
             cbImportSource.Items.Add("Purchase Order");     // index 0
             cbImportSource.Items.Add("Purchase Receive");   // index 1
             cbImportSource.Items.Add("Stock Delivery Inbound");    // index 2
-            cbImportSource.Items.Add("Stock Delivery Outbound");   // index 3
+            // The database has no outbound sheets, so only the web service offers them.
+            if (GlobalVariable.Settings.DesignSettings.UseWebApi)
+                cbImportSource.Items.Add("Stock Delivery Outbound");   // index 3
 
             dgvImport.AutoGenerateColumns = false;
             cbImportSource.SelectedIndex = 0;
@@ -202,12 +204,12 @@ namespace Barcode_Printer
                 return;
             }
             // Press Keys Up to focus on the Import Data Grid items
-            else if (e.KeyCode == Keys.Up && dgvImport.CurrentRow.Index > 0)
+            else if (e.KeyCode == Keys.Up && dgvImport.CurrentRow != null && dgvImport.CurrentRow.Index > 0)
             {
                 dgvImport.CurrentCell = dgvImport.Rows[dgvImport.CurrentRow.Index - 1].Cells["dgvcRowNumber"];
             }
             // Press Keys Down to focus on the Import Data Grid items
-            else if (e.KeyCode == Keys.Down && dgvImport.CurrentRow.Index < dgvImport.Rows.Count - 1)
+            else if (e.KeyCode == Keys.Down && dgvImport.CurrentRow != null && dgvImport.CurrentRow.Index < dgvImport.Rows.Count - 1)
             {
                 dgvImport.CurrentCell = dgvImport.Rows[dgvImport.CurrentRow.Index + 1].Cells["dgvcRowNumber"];
             }
@@ -468,8 +470,9 @@ namespace Barcode_Printer
                 }
                 
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                MessageBoxHelper.ShowExceptionMessageWithPrintLogs(MessagesVariable.FailedFetchingData, exception.ToString());
             }
         }
 

@@ -17,7 +17,7 @@ namespace Barcode_Printer
             var json = JsonConvert.SerializeObject(_object, formatting);
 
             // The first pass makes sure the folder and the file exist. Exceptions in either pass
-            // are caught and dropped, so the method never throws after serialising.
+            // are caught, so the method never throws after serialising; a failed write is logged.
             try
             {
                 if (!Directory.Exists(Path.GetDirectoryName(_filePath)))
@@ -38,14 +38,15 @@ namespace Barcode_Printer
             {
                 // FileMode.Create truncates the file, so shorter JSON leaves no tail of the
                 // earlier content.
-                var fs = new FileStream(_filePath, FileMode.Create, FileAccess.Write);
-                var sw = new StreamWriter(fs);
-                sw.WriteLine(json);
-                sw.Close();
-                fs.Close();
+                using (var fs = new FileStream(_filePath, FileMode.Create, FileAccess.Write))
+                using (var sw = new StreamWriter(fs))
+                {
+                    sw.WriteLine(json);
+                }
             }
             catch (Exception ex)
             {
+                LogsHelper.Print("Failed to save " + _filePath + ".\n" + ex.ToString());
             }
         }
 

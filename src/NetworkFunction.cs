@@ -19,12 +19,14 @@ namespace Barcode_Printer
         {
             try
             {
-                System.Net.NetworkInformation.Ping myPing = new System.Net.NetworkInformation.Ping();
-                // Waits up to 5000 ms, and any status other than Success, including a timeout,
-                // gives false.
-                System.Net.NetworkInformation.PingReply reply = myPing.Send(ipAddress, 5000);
+                using (System.Net.NetworkInformation.Ping myPing = new System.Net.NetworkInformation.Ping())
+                {
+                    // Waits up to 5000 ms, and any status other than Success, including a timeout,
+                    // gives false.
+                    System.Net.NetworkInformation.PingReply reply = myPing.Send(ipAddress, 5000);
 
-                return (reply.Status == System.Net.NetworkInformation.IPStatus.Success);
+                    return (reply.Status == System.Net.NetworkInformation.IPStatus.Success);
+                }
             }
             catch (System.Exception ex)
             {

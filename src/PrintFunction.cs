@@ -24,13 +24,16 @@ namespace Barcode_Printer
 
         public static void Preview(List<Product> products)
         {
-            PrintPreviewDialog ppvDialog = new PrintPreviewDialog
+            using (PrintDocument document = BarcodePrintDocument(products))
+            using (PrintPreviewDialog ppvDialog = new PrintPreviewDialog
             {
-                Document = BarcodePrintDocument(products)
-            };
-            ppvDialog.WindowState = FormWindowState.Maximized;
-            ppvDialog.PrintPreviewControl.Zoom = 1;
-            ppvDialog.ShowDialog();
+                Document = document
+            })
+            {
+                ppvDialog.WindowState = FormWindowState.Maximized;
+                ppvDialog.PrintPreviewControl.Zoom = 1;
+                ppvDialog.ShowDialog();
+            }
         }
 
         public static PrintDocument BarcodePrintDocument(List<Product> products)
@@ -1930,7 +1933,7 @@ namespace Barcode_Printer
 
                         if (!setting.HideBranchCode)
                         {
-                            Rectangle branchCodeRectangle = new Rectangle(defaultWidth * i + branchCodePositionX + defaultPositionX, branchCodePositionY + defaultPositionY + branchCodePositionY, defaultWidth / 2 - 30, 50);
+                            Rectangle branchCodeRectangle = new Rectangle(defaultWidth * i + branchCodePositionX + defaultPositionX, branchCodePositionY + defaultPositionY, defaultWidth / 2 - 30, 50);
                             GraphicsHelper.DrawString(graphics, branchCode, branchCodeFont, branchCodeRectangle, GraphicsHelper.BlackBrush, BranchCodeAlignment);
                         }
 

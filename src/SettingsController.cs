@@ -32,6 +32,9 @@ namespace Barcode_Printer
                 }
                 catch ( NullReferenceException ) {
                     initializeDefaultValue( xmlDoc, ConnectionElement );
+                    UpdaterURL          = ConnectionElement.Element( "UpdaterURL" ).Value;
+                    UpdaterClientID     = Convert.ToInt64( ConnectionElement.Element( "UpdaterClientID" ).Value );
+                    UpdaterClientSecret = ConnectionElement.Element( "UpdaterClientSecret" ).Value;
                 }
 
                 var connectionSettings = new ConnectionSettings(
@@ -67,11 +70,15 @@ namespace Barcode_Printer
             switch ( name ) {
                 case "Connection":
                 {
-                    xElement.Add( new XElement( "UpdaterURL", "updates.example" ) );
+                    // Only the missing elements are added, so none is written twice.
+                    if ( xElement.Element( "UpdaterURL" ) == null )
+                        xElement.Add( new XElement( "UpdaterURL", "updates.example" ) );
 
-                    xElement.Add( new XElement( "UpdaterClientID", 0 ) );
+                    if ( xElement.Element( "UpdaterClientID" ) == null )
+                        xElement.Add( new XElement( "UpdaterClientID", 0 ) );
 
-                    xElement.Add( new XElement( "UpdaterClientSecret", "<updater-client-secret>" ) );
+                    if ( xElement.Element( "UpdaterClientSecret" ) == null )
+                        xElement.Add( new XElement( "UpdaterClientSecret", "<updater-client-secret>" ) );
                 }
 
                     break;

@@ -107,6 +107,19 @@ namespace Barcode_Printer.Tests
             Assert.True(form.IsDisposed);
         }
 
+        [Fact]
+        public void ImportFormOffersNoOutboundSheetsAndItsArrowKeysNeedNoRows()
+        {
+            using (var form = new ImportForm { BarcodeList = new List<Product>() })
+            {
+                form.Show();
+
+                Assert.DoesNotContain("Stock Delivery Outbound", ((ComboBox)Member(form, "cbImportSource")).Items.Cast<string>());
+                Member(form, "ImportForm_KeyDown", form, new KeyEventArgs(Keys.Up));
+                Member(form, "ImportForm_KeyDown", form, new KeyEventArgs(Keys.Down));
+            }
+        }
+
         [Theory]
         [InlineData(false, MessagesVariable.FailedFetchingData)]
         [InlineData(true, MessagesVariable.FailedConnectingToMySqlDatabase)]

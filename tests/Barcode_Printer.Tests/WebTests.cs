@@ -233,6 +233,27 @@ namespace Barcode_Printer.Tests
         }
 
         [Fact]
+        public void ImportFormShowsAFailureToFetchTheSheetsProducts()
+        {
+            using (var proxy = new Proxy(server.BaseUrl))
+            using (var form = new ImportForm { BarcodeList = new List<Product>() })
+            {
+                UseHost(proxy.BaseUrl);
+                proxy.Change = (path, answer) => path.Contains("products-set") ? Tuple.Create(500, "") : answer;
+                form.Show();
+                ((ComboBox)form.Controls.Find("cbImportSource", true)[0]).SelectedIndex = 1;
+                form.Controls.Find("txtImportSearch", true)[0].Text = "PR-0001";
+
+                // On a pool thread, as the form's worker runs it.
+                Task.Run(() => typeof(ImportForm).GetMethod("backgroundWorker1_DoWork", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { form, new System.ComponentModel.DoWorkEventArgs(null) })).Wait();
+
+                Assert.Equal(new[] { MessagesVariable.FailedFetchingData }, TestEnvironment.TakeMessages());
+                Assert.Empty(form.BarcodeList);
+            }
+        }
+
+        [Fact]
         public async Task ImportShowsTheGeneralMessageForAFailureWithoutItsErrorKey()
         {
             using (var proxy = new Proxy(server.BaseUrl))
