@@ -244,9 +244,11 @@ namespace Barcode_Printer.Tests
                 ((ComboBox)form.Controls.Find("cbImportSource", true)[0]).SelectedIndex = 1;
                 form.Controls.Find("txtImportSearch", true)[0].Text = "PR-0001";
 
-                // On a pool thread, as the form's worker runs it.
-                Task.Run(() => typeof(ImportForm).GetMethod("backgroundWorker1_DoWork", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form, new object[] { form, new System.ComponentModel.DoWorkEventArgs(null) })).Wait();
+                // On a pool thread, as the form's worker runs it, while this thread's windows go on.
+                var work = Task.Run(() => typeof(ImportForm).GetMethod("backgroundWorker1_DoWork", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { form, new System.ComponentModel.DoWorkEventArgs(null) }));
+                while (!work.IsCompleted)
+                    Application.DoEvents();
 
                 Assert.Equal(new[] { MessagesVariable.FailedFetchingData }, TestEnvironment.TakeMessages());
                 Assert.Empty(form.BarcodeList);
