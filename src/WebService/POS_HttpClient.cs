@@ -39,12 +39,7 @@ namespace Barcode_Printer.WebService
             headers.Authorization = null;
             if (grantType == GrantType.none && usertoken != null && !string.IsNullOrEmpty(usertoken.authorization))
             {
-                string token = usertoken.authorization;
-                if (token.StartsWith("Bearer "))
-                {
-                    token = token.Substring("Bearer ".Length);
-                }
-                headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+                headers.Authorization = new AuthenticationHeaderValue("Bearer", usertoken.authorization.Substring("Bearer ".Length));
             }
         }
     }

@@ -17,7 +17,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
@@ -33,11 +32,7 @@ namespace Barcode_Printer.Tests
 
         public WebServer()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            Server = new WebServiceStub.Server(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json"));
+            Server = new WebServiceStub.Server(Proxy.FreePort(), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json"));
             Server.Start();
         }
 
@@ -58,9 +53,8 @@ namespace Barcode_Printer.Tests
             GlobalVariable.Settings.DesignSettings.UseWebApi = true;
             GlobalVariable.SyncSettings_path = Path.Combine(TestEnvironment.Folder, "SyncSettings.json");
             ChangeSyncFile(s => s["Host"] = server.BaseUrl);
-            GlobalVariable.WebApiHost = server.BaseUrl;
             GlobalVariable.SyncBranch_ID = 10;
-            POS_WebService.Initialize();
+            UseHost(server.BaseUrl);
             POS_WebService.usertoken = new UserTokenRepository();
         }
 
