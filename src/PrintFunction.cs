@@ -18,8 +18,8 @@ namespace Barcode_Printer
 
         public static void Print(List<Product> products)
         {
-            var PDoc = BarcodePrintDocument(products);
-            PDoc.Print();
+            var document = BarcodePrintDocument(products);
+            document.Print();
         }
 
         public static void Preview(List<Product> products)
@@ -65,11 +65,9 @@ namespace Barcode_Printer
                     totalItemsToPrint += products[i].PrintCount;
                 }
                 _AllProducts = new int[totalItemsToPrint + blankStickers];
-                int non_null_index = 0;
+                int nonNullIndex = 0;
                 for (int i = 0; i < products.Count; i++)
                 {
-                    //for product printcount
-                    int count = products[i].PrintCount;
                     //for blank stickers
                     int buf = perRow - products[i].PrintCount % perRow;
                     if (buf == perRow)
@@ -79,21 +77,21 @@ namespace Barcode_Printer
                     // Sets for printable stickers
                     for (int j = 0; j < products[i].PrintCount; j++)
                     {
-                        _AllProducts[non_null_index] = i;
-                        non_null_index++;
+                        _AllProducts[nonNullIndex] = i;
+                        nonNullIndex++;
                     }
                     for (int k = 0; k < buf; k++)
                     {
                         // simulates the empty rows/sticker
-                        _AllProducts[non_null_index] = -1;
-                        non_null_index++;
+                        _AllProducts[nonNullIndex] = -1;
+                        nonNullIndex++;
                     }
-                    if ((totalItemsToPrint + blankStickers) > non_null_index)
+                    if ((totalItemsToPrint + blankStickers) > nonNullIndex)
                     {
                         for (int l = 0; l < perRow; l++)
                         {
-                            _AllProducts[non_null_index] = -1;
-                            non_null_index++;
+                            _AllProducts[nonNullIndex] = -1;
+                            nonNullIndex++;
                         }
                     }
 
@@ -107,19 +105,19 @@ namespace Barcode_Printer
                 }
                 int remainder = (perRow - (totalItemsToPrint % perRow)) % perRow;
                 _AllProducts = new int[totalItemsToPrint + remainder];
-                int non_null_index = 0;
+                int nonNullIndex = 0;
                 for (int i = 0; i < products.Count; i++)
                 {
                     for (int j = 0; j < products[i].PrintCount; j++)
                     {
-                        _AllProducts[non_null_index] = i;
-                        non_null_index++;
+                        _AllProducts[nonNullIndex] = i;
+                        nonNullIndex++;
                     }
                 }
                 for (int k = 0; k < remainder; k++)
                 {
-                    _AllProducts[non_null_index] = -1;
-                    non_null_index++;
+                    _AllProducts[nonNullIndex] = -1;
+                    nonNullIndex++;
                 }
             }
 
@@ -128,7 +126,7 @@ namespace Barcode_Printer
             if (setting.PrintStyle == 0)
                 pdoc.PrintPage += (object sender, PrintPageEventArgs e) =>
         {
-            Barcode_Printpage(sender, e, products);
+            Barcode_PrintPage(sender, e, products);
         };
             else if (setting.PrintStyle == 1)
                 pdoc.PrintPage += (object sender, PrintPageEventArgs e) =>
@@ -154,7 +152,7 @@ namespace Barcode_Printer
             else if (setting.PrintStyle == 5)
                 pdoc.PrintPage += (object sender, PrintPageEventArgs e) =>
             {
-                Barcode167_Type2_Printpage(sender, e, products);
+                Barcode167_Type2_PrintPage(sender, e, products);
             };
             else if (setting.PrintStyle == 6)
                 pdoc.PrintPage += (object sender, PrintPageEventArgs e) =>
@@ -174,7 +172,7 @@ namespace Barcode_Printer
             return pdoc;
         }
 
-        private static void Barcode_Printpage(object sender, PrintPageEventArgs e, List<Product> products)
+        private static void Barcode_PrintPage(object sender, PrintPageEventArgs e, List<Product> products)
         {
             var graphics = e.Graphics;
 
@@ -203,30 +201,30 @@ namespace Barcode_Printer
 
             // font size
             float branchCodeFontSize = (float)Convert.ToDouble(setting.BranchCodeFontSize);
-            float CategoryCodeFontSize = (float)Convert.ToDouble(setting.CategoryCodeFontSize);
-            float PriceFontSize = (float)Convert.ToDouble(setting.PriceFontSize);
-            float OtherInfoFontSize = (float)Convert.ToDouble(setting.OtherInfoFontSize);
+            float categoryCodeFontSize = (float)Convert.ToDouble(setting.CategoryCodeFontSize);
+            float priceFontSize = (float)Convert.ToDouble(setting.PriceFontSize);
+            float otherInfoFontSize = (float)Convert.ToDouble(setting.OtherInfoFontSize);
             float productNameFontSize = (float)Convert.ToDouble(setting.ProductNameFontSize);
 
-            var BranchCodeFontStyle = setting.BranchCodeFontStyle.ToString();
-            var CategoryCodeFontStyle = setting.CategoryCodeFontStyle.ToString();
-            var PriceFontStyle = setting.PriceFontStyle.ToString();
-            var OtherInfoFontStyle = setting.OtherInfoFontStyle.ToString();
-            var ProductNameFontStyle = setting.ProductNameFontStyle.ToString();
+            var branchCodeFontName = setting.BranchCodeFontStyle;
+            var categoryCodeFontName = setting.CategoryCodeFontStyle;
+            var priceFontName = setting.PriceFontStyle;
+            var otherInfoFontName = setting.OtherInfoFontStyle;
+            var productNameFontName = setting.ProductNameFontStyle;
 
             // string format alignment
-            StringFormat BranchCodeAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.BranchCodeAlignment);
-            StringFormat CategoryCodeAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.CategoryCodeAlignment);
-            StringFormat PriceAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.PriceAlignment);
-            StringFormat OtherInfoAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.OtherInfoAlignment);
-            StringFormat ProductNameAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.ProductNameAlignment);
+            StringFormat branchCodeAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.BranchCodeAlignment);
+            StringFormat categoryCodeAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.CategoryCodeAlignment);
+            StringFormat priceAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.PriceAlignment);
+            StringFormat otherInfoAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.OtherInfoAlignment);
+            StringFormat productNameAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.ProductNameAlignment);
 
-            FontStyle BranchCodeFontStyle1 = DataManipulationHelper.BoolToFontStyle(setting.BranchCodeFontBold);
-            FontStyle CategoryCodeFontStyle1 = DataManipulationHelper.BoolToFontStyle(setting.CategoryCodeFontBold);
-            FontStyle PriceFontStyle1 = DataManipulationHelper.BoolToFontStyle(setting.PriceFontBold);
+            FontStyle branchCodeFontStyle = DataManipulationHelper.BoolToFontStyle(setting.BranchCodeFontBold);
+            FontStyle categoryCodeFontStyle = DataManipulationHelper.BoolToFontStyle(setting.CategoryCodeFontBold);
+            FontStyle priceFontStyle = DataManipulationHelper.BoolToFontStyle(setting.PriceFontBold);
             FontStyle barcodeFontStyle = DataManipulationHelper.BoolToFontStyle(setting.BarcodeFontBold);
-            FontStyle OtherInfoFontStyle1 = DataManipulationHelper.BoolToFontStyle(setting.OtherInfoFontBold);
-            FontStyle ProductNameFontStyle1 = DataManipulationHelper.BoolToFontStyle(setting.ProductNameFontBold);
+            FontStyle otherInfoFontStyle = DataManipulationHelper.BoolToFontStyle(setting.OtherInfoFontBold);
+            FontStyle productNameFontStyle = DataManipulationHelper.BoolToFontStyle(setting.ProductNameFontBold);
 
             int branchCodeRight = 3;
             int categoryCodeRight = 3;
@@ -234,12 +232,12 @@ namespace Barcode_Printer
             int productNameRight = 3;
 
             var perRow = Convert.ToInt32(setting.NumberPerRow);
-            Font branchCodeFont = new Font(BranchCodeFontStyle, branchCodeFontSize, BranchCodeFontStyle1);
-            Font categoryCodeFont = new Font(CategoryCodeFontStyle, CategoryCodeFontSize, CategoryCodeFontStyle1);
-            Font priceFont = new Font(PriceFontStyle, PriceFontSize, PriceFontStyle1);
+            Font branchCodeFont = new Font(branchCodeFontName, branchCodeFontSize, branchCodeFontStyle);
+            Font categoryCodeFont = new Font(categoryCodeFontName, categoryCodeFontSize, categoryCodeFontStyle);
+            Font priceFont = new Font(priceFontName, priceFontSize, priceFontStyle);
             Font barcodeFont = new Font("Microsoft Sans Serif", 6.75f, barcodeFontStyle, GraphicsUnit.Point, (byte)0);
-            Font otherInformationFont = new Font(OtherInfoFontStyle, OtherInfoFontSize, OtherInfoFontStyle1);
-            Font productNameFont = new Font(ProductNameFontStyle, productNameFontSize, ProductNameFontStyle1);
+            Font otherInformationFont = new Font(otherInfoFontName, otherInfoFontSize, otherInfoFontStyle);
+            Font productNameFont = new Font(productNameFontName, productNameFontSize, productNameFontStyle);
 
             int midSpace = Convert.ToInt32(setting.MidSpace);
             int defaultWidth = 118;
@@ -279,17 +277,16 @@ namespace Barcode_Printer
                 {
                     Product item = products[_AllProducts[_CurrentProductIndex + i]];
 
-                    string branchCode, categoryCode, barcode_display, priceDisplay, otherInformationDisplay;
+                    string branchCode, categoryCode, barcodeDisplay, priceDisplay, otherInformationDisplay;
                     branchCode = item.BranchCode;
                     categoryCode = item.CategoryCode;
-                    barcode_display = item.CurrentBarcode;
+                    barcodeDisplay = item.CurrentBarcode;
 
                     priceDisplay = setting.PrintCurrency ? (setting.PriceCurrency + " " + item.CurrentSellingPrice.ToString("N2")) : item.CurrentSellingPrice.ToString("N2");
                     otherInformationDisplay = item.GetDisplayOtherInformation;
 
                     string productName = item.CurrentDisplayName;
-                    barcode.Data = barcode_display;
-                    Rectangle paper = new Rectangle((defaultWidth + midSpace) * i + defaultPositionX, defaultPositionY, defaultWidth - 6, defaultHeight);
+                    barcode.Data = barcodeDisplay;
 
                     Rectangle barcodeRectangle = new Rectangle((defaultWidth + midSpace) * i + defaultPositionX + barcodePositionX, barcodePositionY + defaultPositionY, barcode.Width, barcode.Height);
                     barcode.Draw(graphics, barcodeRectangle);
@@ -297,32 +294,32 @@ namespace Barcode_Printer
                     Rectangle branchCodeRectangle = new Rectangle((defaultWidth + midSpace) * i + defaultPositionX + branchCodePositionX + branchCodeRight, defaultPositionY + branchCodePositionY, defaultWidth - 6, defaultHeight);
                     if (!setting.HideBranchCode)
                     {
-                        GraphicsHelper.DrawString(graphics, branchCode, branchCodeFont, branchCodeRectangle, GraphicsHelper.BlackBrush, BranchCodeAlignment);
+                        GraphicsHelper.DrawString(graphics, branchCode, branchCodeFont, branchCodeRectangle, GraphicsHelper.BlackBrush, branchCodeAlignment);
                     }
 
                     Rectangle categoryCodeRectangle = new Rectangle((defaultWidth + midSpace) * i + defaultPositionX + categoryCodePositionX + categoryCodeRight, defaultPositionY + categoryCodePositionY, defaultWidth - 6, defaultHeight);
                     if (!setting.HideCategoryCode)
                     {
-                        GraphicsHelper.DrawString(graphics, categoryCode, categoryCodeFont, categoryCodeRectangle, GraphicsHelper.BlackBrush, CategoryCodeAlignment);
+                        GraphicsHelper.DrawString(graphics, categoryCode, categoryCodeFont, categoryCodeRectangle, GraphicsHelper.BlackBrush, categoryCodeAlignment);
                     }
 
                     Rectangle priceRectangle = new Rectangle((defaultWidth + midSpace) * i + defaultPositionX + pricePositionX + 3, pricePositionY + defaultPositionY, defaultWidth - 6, defaultHeight);
 
                     if (!setting.HidePrice)
                     {
-                        GraphicsHelper.DrawString(graphics, priceDisplay, priceFont, priceRectangle, GraphicsHelper.BlackBrush, PriceAlignment);
+                        GraphicsHelper.DrawString(graphics, priceDisplay, priceFont, priceRectangle, GraphicsHelper.BlackBrush, priceAlignment);
                     }
 
                     Rectangle otherInformationRectangle = new Rectangle((defaultWidth + midSpace) * i + defaultPositionX + otherInfoPositionX + otherInfoRight, otherInfoPositionY + defaultPositionY, defaultWidth - 6, defaultHeight);
 
                     if (!setting.HideOtherInfo)
                     {
-                        GraphicsHelper.DrawString(graphics, otherInformationDisplay, otherInformationFont, otherInformationRectangle, GraphicsHelper.BlackBrush, OtherInfoAlignment);
+                        GraphicsHelper.DrawString(graphics, otherInformationDisplay, otherInformationFont, otherInformationRectangle, GraphicsHelper.BlackBrush, otherInfoAlignment);
                     }
                     if (!setting.HideProductName)
                     {
                         Rectangle productRectangle = new Rectangle((defaultWidth + midSpace) * i + defaultPositionX + productNameRight + productNamePositionX, productNamePositionY + defaultPositionY, defaultWidth, defaultHeight);
-                        GraphicsHelper.DrawString(graphics, productName, productNameFont, productRectangle, GraphicsHelper.BlackBrush, ProductNameAlignment);
+                        GraphicsHelper.DrawString(graphics, productName, productNameFont, productRectangle, GraphicsHelper.BlackBrush, productNameAlignment);
                     }
 
                 }
@@ -356,7 +353,6 @@ namespace Barcode_Printer
             int _namey = 66;
             //
             int _secondpricey = 80;
-            int _pricex = defaultWidth - 70 - 3;
             int _pricey = 73;
 
 
@@ -390,19 +386,19 @@ namespace Barcode_Printer
             var secondPricePositionY = pricePositionY + 10;
 
             // string format alignment
-            StringFormat BranchCodeAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.BranchCodeAlignment);
-            StringFormat CategoryCodeAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.CategoryCodeAlignment);
-            StringFormat ProductNameAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.ProductNameAlignment);
+            StringFormat branchCodeAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.BranchCodeAlignment);
+            StringFormat categoryCodeAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.CategoryCodeAlignment);
+            StringFormat productNameAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.ProductNameAlignment);
 
             // font size
             float branchCodeFontSize = (float)Convert.ToDouble(setting.BranchCodeFontSize);
-            float CategoryCodeFontSize = (float)Convert.ToDouble(setting.CategoryCodeFontSize);
+            float categoryCodeFontSize = (float)Convert.ToDouble(setting.CategoryCodeFontSize);
             float productNameFontSize = (float)Convert.ToDouble(setting.ProductNameFontSize);
 
-            Font branchCodeFont = new Font(setting.BranchCodeFontStyle.ToString(), branchCodeFontSize, DataManipulationHelper.BoolToFontStyle(setting.BranchCodeFontBold));
-            Font categoryCodeFont = new Font(setting.CategoryCodeFontStyle.ToString(), CategoryCodeFontSize, DataManipulationHelper.BoolToFontStyle(setting.CategoryCodeFontBold));
+            Font branchCodeFont = new Font(setting.BranchCodeFontStyle, branchCodeFontSize, DataManipulationHelper.BoolToFontStyle(setting.BranchCodeFontBold));
+            Font categoryCodeFont = new Font(setting.CategoryCodeFontStyle, categoryCodeFontSize, DataManipulationHelper.BoolToFontStyle(setting.CategoryCodeFontBold));
             Font otherInformationFont = new Font("Tahoma", 10.75f, FontStyle.Bold);
-            Font productNameFont = new Font(setting.ProductNameFontStyle.ToString(), productNameFontSize, DataManipulationHelper.BoolToFontStyle(setting.ProductNameFontBold));
+            Font productNameFont = new Font(setting.ProductNameFontStyle, productNameFontSize, DataManipulationHelper.BoolToFontStyle(setting.ProductNameFontBold));
             Font priceFont = new Font("Tahoma", 7.25f, FontStyle.Bold);
             Font promoPriceFont = new Font("Tahoma", 9.25f, FontStyle.Bold);
 
@@ -441,10 +437,10 @@ namespace Barcode_Printer
                 barcode.TextPosition = BarcodeTextPosition.Below;
 
                 branchCodeFontSize = (float)10.75;
-                CategoryCodeFontSize = (float)10.75;
+                categoryCodeFontSize = (float)10.75;
                 productNameFontSize = (float)5.5;
                 branchCodeFont = new Font("Microsoft Sans Serif", branchCodeFontSize, FontStyle.Bold);
-                categoryCodeFont = new Font("Microsoft Sans Serif", CategoryCodeFontSize, FontStyle.Bold);
+                categoryCodeFont = new Font("Microsoft Sans Serif", categoryCodeFontSize, FontStyle.Bold);
                 productNameFont = new Font("Microsoft Sans Serif", productNameFontSize, FontStyle.Bold);
             }
 
@@ -460,21 +456,20 @@ namespace Barcode_Printer
                 {
                     Product item = products[_AllProducts[_CurrentProductIndex + i]];
 
-                    string branchCode, categoryCode, barcode_display, priceDisplay, promoPriceDisplay, promoStickerDisplay, quantiyDisplay, otherInformationDisplay;
+                    string branchCode, categoryCode, barcodeDisplay, priceDisplay, promoPriceDisplay, promoStickerDisplay, quantityDisplay, otherInformationDisplay;
                     branchCode = item.BranchCode;
                     categoryCode = item.CategoryCode;
-                    barcode_display = item.CurrentBarcode;
+                    barcodeDisplay = item.CurrentBarcode;
 
                     priceDisplay = setting.PriceCurrency + " " + item.CurrentSellingPrice.ToString("N2");
                     promoPriceDisplay = setting.PriceCurrency + " " + item.CurrentPromotionPrice.ToString("N2");
                     promoStickerDisplay = "RP";
-                    quantiyDisplay = setting.WholesalePriceLabel ? "WSP" : (item.PromotionQuantity.ToString() + " UP");
+                    quantityDisplay = setting.WholesalePriceLabel ? "WSP" : (item.PromotionQuantity.ToString() + " UP");
                     otherInformationDisplay = item.GetDisplayOtherInformation;
 
                     string productName = item.CurrentDisplayName;
                     int midSpace = Convert.ToInt32(setting.MidSpace);
-                    barcode.Data = barcode_display;
-                    Rectangle paper = new Rectangle(defaultWidth * i + defaultPositionX, defaultPositionY, defaultWidth - 6, defaultHeight);
+                    barcode.Data = barcodeDisplay;
 
                     Rectangle barcodeRectangle = new Rectangle(defaultWidth * i + defaultPositionX + barcodePositionX, barcodePositionY + defaultPositionY, defaultWidth, barcode.Height);
                     if (setting.ApplyTo30x25)
@@ -498,12 +493,12 @@ namespace Barcode_Printer
                     barcode.Draw(graphics, barcodeRectangle);
                     if (!setting.HideBranchCode)
                     {
-                        GraphicsHelper.DrawString(graphics, branchCode, branchCodeFont, branchCodeRectangle, GraphicsHelper.BlackBrush, BranchCodeAlignment);
+                        GraphicsHelper.DrawString(graphics, branchCode, branchCodeFont, branchCodeRectangle, GraphicsHelper.BlackBrush, branchCodeAlignment);
                     }
 
                     if (!setting.HideCategoryCode)
                     {
-                        GraphicsHelper.DrawString(graphics, categoryCode, categoryCodeFont, categoryCodeRectangle, GraphicsHelper.BlackBrush, CategoryCodeAlignment);
+                        GraphicsHelper.DrawString(graphics, categoryCode, categoryCodeFont, categoryCodeRectangle, GraphicsHelper.BlackBrush, categoryCodeAlignment);
                     }
 
                     if (!setting.HidePrice)
@@ -522,7 +517,7 @@ namespace Barcode_Printer
                             GraphicsHelper.DrawString(graphics, promoStickerDisplay, productNameFont, promoTypeSaleRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.CenterMiddleStringFormat);
 
                             Rectangle promoQuantitySale = new Rectangle(defaultWidth * i + defaultPositionX + (defaultWidth / 2), secondPricePositionY + defaultPositionY, defaultWidth / 2, 15);
-                            GraphicsHelper.DrawString(graphics, quantiyDisplay, productNameFont, promoQuantitySale, GraphicsHelper.BlackBrush, GraphicsHelper.CenterMiddleStringFormat);
+                            GraphicsHelper.DrawString(graphics, quantityDisplay, productNameFont, promoQuantitySale, GraphicsHelper.BlackBrush, GraphicsHelper.CenterMiddleStringFormat);
                         }
                         else
                         {
@@ -544,9 +539,9 @@ namespace Barcode_Printer
                         if (!setting.ApplyTo30x25)
                         {
                             productRectangle = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX, productNamePositionY + defaultPositionY, defaultWidth - 5, 18);
-                            ProductNameAlignment = GraphicsHelper.CenterMiddleStringFormat;
+                            productNameAlignment = GraphicsHelper.CenterMiddleStringFormat;
                         }
-                        GraphicsHelper.DrawString(graphics, productName, productNameFont, productRectangle, GraphicsHelper.BlackBrush, ProductNameAlignment);
+                        GraphicsHelper.DrawString(graphics, productName, productNameFont, productRectangle, GraphicsHelper.BlackBrush, productNameAlignment);
                     }
                 }
             }
@@ -580,7 +575,6 @@ namespace Barcode_Printer
             int _namey = 66;
             //
             int _secondpricey = 80;
-            int _pricex = defaultWidth - 70 - 3;
             int _pricey = 73;
 
 
@@ -612,11 +606,11 @@ namespace Barcode_Printer
 
             // font size
             float branchCodeFontSize = 10.75f;
-            float CategoryCodeFontSize = 10.75f;
+            float categoryCodeFontSize = 10.75f;
             float productNameFontSize = 5.5f;
 
             Font branchCodeFont = new Font("Microsoft Sans Serif", branchCodeFontSize, FontStyle.Bold);
-            Font categoryCodeFont = new Font("Microsoft Sans Serif", CategoryCodeFontSize, FontStyle.Bold);
+            Font categoryCodeFont = new Font("Microsoft Sans Serif", categoryCodeFontSize, FontStyle.Bold);
             Font productNameFont = new Font("Tahoma", 7f, FontStyle.Regular);
             Font priceFont = new Font("Microsoft Sans Serif", productNameFontSize, FontStyle.Bold);
 
@@ -677,20 +671,19 @@ namespace Barcode_Printer
                 {
                     Product item = products[_AllProducts[_CurrentProductIndex + i]];
 
-                    string branchCode, categoryCode, barcode_display, priceDisplay, promoPriceDisplay, promoStickerDisplay, quantiyDisplay, otherInformationDisplay;
+                    string branchCode, categoryCode, barcodeDisplay, priceDisplay, promoPriceDisplay, promoStickerDisplay, quantityDisplay, otherInformationDisplay;
                     branchCode = item.BranchCode;
                     categoryCode = item.CategoryCode;
-                    var categoryname = item.CategoryName;
-                    barcode_display = item.CurrentBarcode;
+                    var categoryName = item.CategoryName;
+                    barcodeDisplay = item.CurrentBarcode;
 
                     priceDisplay = item.CurrentSellingPrice.ToString("N2");
                     promoPriceDisplay = item.CurrentPromotionPrice.ToString("N2");
                     promoStickerDisplay = "RP";
-                    quantiyDisplay = setting.WholesalePriceLabel ? "WSP" : (item.PromotionQuantity.ToString() + " UP");
+                    quantityDisplay = setting.WholesalePriceLabel ? "WSP" : (item.PromotionQuantity.ToString() + " UP");
                     otherInformationDisplay = item.GetDisplayOtherInformation;
 
                     string productName = item.CurrentDisplayName;
-                    string departmentNAme = item.DepartmentName;
                     if (item.OnDiscount)
                     {
                         if (item.ProductDiscount > 0 && item.ProductDiscountAdjust <= 0)
@@ -711,7 +704,7 @@ namespace Barcode_Printer
 
                         promoPriceDisplay = item.OriginalPrice.ToString("N2");
                     }
-                    barcode.Data = barcode_display;
+                    barcode.Data = barcodeDisplay;
                     if (categoryCode.Length < 5 && Regex.IsMatch(categoryCode, @"\d"))
                     {
                         categoryCode = (categoryCode).PadLeft(5, '0');
@@ -720,7 +713,6 @@ namespace Barcode_Printer
                     {
                         categoryCode = categoryCode.Substring(0, 5);
                     }
-                    Rectangle paper = new Rectangle(defaultWidth * i + defaultPositionX, defaultPositionY, defaultWidth - 6, defaultHeight);
 
                     Rectangle barcodeRectangle = new Rectangle(defaultWidth * i + defaultPositionX + barcodePositionX + 100, barcodePositionY + defaultPositionY + defaultHeight / 2 + 5, defaultWidth / 2 + 47, barcode.Height);
                     barcode.Draw(graphics, barcodeRectangle);
@@ -732,7 +724,7 @@ namespace Barcode_Printer
                     }
 
                     Rectangle departmentRectangle2 = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX + 5, productNamePositionY + defaultPositionY, defaultWidth / 2 - 30, 40);
-                    GraphicsHelper.DrawString(graphics, categoryname, wholePriceFont, departmentRectangle2, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
+                    GraphicsHelper.DrawString(graphics, categoryName, wholePriceFont, departmentRectangle2, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
 
                     Rectangle branchCodeRectangle = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX + 5, productNamePositionY + defaultPositionY + 40, defaultWidth / 2 - 30, 20);
                     GraphicsHelper.DrawString(graphics, categoryCode, wholePriceFont, branchCodeRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
@@ -782,7 +774,7 @@ namespace Barcode_Printer
             }
         }
 
-        private static void Barcode167_Type2_Printpage(object sender, PrintPageEventArgs e, List<Product> products)
+        private static void Barcode167_Type2_PrintPage(object sender, PrintPageEventArgs e, List<Product> products)
         {
             var graphics = e.Graphics;
 
@@ -799,7 +791,6 @@ namespace Barcode_Printer
             int _namey = 66;
             //
             int _secondpricey = 80;
-            int _pricex = defaultWidth - 70 - 3;
             int _pricey = 73;
 
 
@@ -834,9 +825,9 @@ namespace Barcode_Printer
             Font branchCodeFont = new Font("Times New Roman", 9, FontStyle.Bold);
             Font productFontName = new Font("Tahoma", 7.25f, FontStyle.Bold);
 
-            Font categorycFont = new Font("Tahoma", 30, FontStyle.Bold);
-            Font barcodeFont1 = new Font("Tahoma", 26, FontStyle.Bold);
-            Font barcodeFont2 = new Font("Tahoma", 17, FontStyle.Bold);
+            Font priceDisplayFont = new Font("Tahoma", 30, FontStyle.Bold);
+            Font priceDisplayFontLong = new Font("Tahoma", 26, FontStyle.Bold);
+            Font centsFont = new Font("Tahoma", 17, FontStyle.Bold);
             Font branchCodeFontSmall = new Font("Times New Roman", 7, FontStyle.Bold);
             Font barcodeFontsmall = new Font("Tahoma", 35, FontStyle.Bold);
 
@@ -889,9 +880,9 @@ namespace Barcode_Printer
                 {
                     Product item = products[_AllProducts[_CurrentProductIndex + i]];
 
-                    string priceDisplay, productNameDisplay, departmentName, productDepartment, barcode_display, supplierCode, purchasePriceDisplay, productDateString;
+                    string priceDisplay, productNameDisplay, departmentName, productDepartment, barcodeDisplay, supplierCode, purchasePriceDisplay, productDateString;
 
-                    barcode_display = item.CurrentBarcode;
+                    barcodeDisplay = item.CurrentBarcode;
 
                     priceDisplay = item.CurrentSellingPrice.ToString("N2");
                     var priceWholesale = item.CurrentPromotionPrice.ToString("N2");
@@ -935,27 +926,25 @@ namespace Barcode_Printer
                     purchasePriceDisplay = item.GetConvertedPurchaseWholesalePrice;
                     productDateString = item.GetDisplayDate;
 
-                    barcode.Data = barcode_display;
-
-                    Rectangle paper = new Rectangle(defaultWidth * i + defaultPositionX, defaultPositionY, defaultWidth - 6, defaultHeight);
+                    barcode.Data = barcodeDisplay;
 
                     Rectangle barcodeRectangle = new Rectangle(defaultWidth * i + defaultPositionX + barcodePositionX + 110, barcodePositionY + defaultPositionY + defaultHeight / 2 - 15, defaultWidth / 2 + 47, barcode.Height);
                     barcode.Draw(graphics, barcodeRectangle);
 
-                    Rectangle productRectangle = new Rectangle(defaultWidth * i + defaultPositionX + 5, defaultPositionY + 5, defaultWidth / 2 - 30, (int)((double)defaultHeight / 4) - 15);
+                    Rectangle productRectangle = new Rectangle(defaultWidth * i + defaultPositionX + 5, defaultPositionY + 5, defaultWidth / 2 - 30, (defaultHeight / 4) - 15);
 
                     GraphicsHelper.DrawString(graphics, productDepartment, wholesalePrice, productRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
 
-                    Rectangle brandRectangletest = new Rectangle(defaultWidth * i + defaultPositionX + 5, defaultPositionY + 24, defaultWidth / 2 - 25, (int)((double)defaultHeight / 2) - 4);
+                    Rectangle productNameRectangle = new Rectangle(defaultWidth * i + defaultPositionX + 5, defaultPositionY + 24, defaultWidth / 2 - 25, (defaultHeight / 2) - 4);
 
-                    GraphicsHelper.DrawString(graphics, productNameDisplay, branchCodeFont, brandRectangletest, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
+                    GraphicsHelper.DrawString(graphics, productNameDisplay, branchCodeFont, productNameRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
 
-                    Rectangle itemCodeRectangle = new Rectangle(defaultWidth * i + defaultPositionX + 5, defaultPositionY + (int)((defaultHeight / 4) * 3) - 13, defaultWidth / 2 - 10, (int)(defaultHeight / 4) - 20);
+                    Rectangle itemCodeRectangle = new Rectangle(defaultWidth * i + defaultPositionX + 5, defaultPositionY + ((defaultHeight / 4) * 3) - 13, defaultWidth / 2 - 10, (defaultHeight / 4) - 20);
                     GraphicsHelper.DrawString(graphics, supplierCode, branchCodeFontSmall, itemCodeRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
-                    Rectangle itemCodeRectangle2 = new Rectangle(defaultWidth * i + defaultPositionX + 5, defaultPositionY + (int)((defaultHeight / 4) * 3) + 1, defaultWidth / 2 - 10, (int)(defaultHeight / 4) - 20);
+                    Rectangle itemCodeRectangle2 = new Rectangle(defaultWidth * i + defaultPositionX + 5, defaultPositionY + ((defaultHeight / 4) * 3) + 1, defaultWidth / 2 - 10, (defaultHeight / 4) - 20);
                     GraphicsHelper.DrawString(graphics, purchasePriceDisplay, branchCodeFontSmall, itemCodeRectangle2, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
 
-                    Rectangle itemCodeRectangle3 = new Rectangle(defaultWidth * i + defaultPositionX + 5, defaultPositionY + (int)((defaultHeight / 4) * 3) + 15, defaultWidth / 2 - 10, (int)(defaultHeight / 4) - 20);
+                    Rectangle itemCodeRectangle3 = new Rectangle(defaultWidth * i + defaultPositionX + 5, defaultPositionY + ((defaultHeight / 4) * 3) + 15, defaultWidth / 2 - 10, (defaultHeight / 4) - 20);
                     GraphicsHelper.DrawString(graphics, productDateString, branchCodeFontSmall, itemCodeRectangle3, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
 
                     if (setting.PrintCurrency)
@@ -975,7 +964,7 @@ namespace Barcode_Printer
                     if (setting.PrintCents)
                     {
                         Rectangle priceDisplayCents = new Rectangle(defaultWidth * i + defaultPositionX + 128 + amountLength, defaultPositionY + 8, defaultWidth / 8 + 10, 60);
-                        GraphicsHelper.DrawString(graphics, productPriceDecimal, barcodeFont2, priceDisplayCents, GraphicsHelper.BlackBrush, GraphicsHelper.RightBottomStringFormat);
+                        GraphicsHelper.DrawString(graphics, productPriceDecimal, centsFont, priceDisplayCents, GraphicsHelper.BlackBrush, GraphicsHelper.RightBottomStringFormat);
                         graphics.DrawRectangle(new Pen(GraphicsHelper.BlackBrush), priceDisplayCents);
                     }
 
@@ -983,11 +972,11 @@ namespace Barcode_Printer
                     {
                         if (priceDisplay.Length > 8)
                         {
-                            GraphicsHelper.DrawString(graphics, priceDisplay.Substring(0, priceDisplay.Length - 3), barcodeFont1, priceDisplayRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftBottomStringFormat);
+                            GraphicsHelper.DrawString(graphics, priceDisplay.Substring(0, priceDisplay.Length - 3), priceDisplayFontLong, priceDisplayRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftBottomStringFormat);
                         }
                         else
                         {
-                            GraphicsHelper.DrawString(graphics, priceDisplay.Substring(0, priceDisplay.Length - 3), categorycFont, priceDisplayRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftBottomStringFormat);
+                            GraphicsHelper.DrawString(graphics, priceDisplay.Substring(0, priceDisplay.Length - 3), priceDisplayFont, priceDisplayRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftBottomStringFormat);
                         }
                     }
                 }
@@ -1042,11 +1031,11 @@ namespace Barcode_Printer
             var barcodeSizeY = Convert.ToInt32(setting.BarcodeSizeY);
 
             float branchCodeFontSize = 9.75f;
-            float CategoryCodeFontSize = 9.75f;
+            float categoryCodeFontSize = 9.75f;
             float productNameFontSize = 7.5f;
 
             Font branchCodeFont = new Font("Microsoft Sans Serif", branchCodeFontSize, FontStyle.Bold);
-            Font categoryCodeFont = new Font("Microsoft Sans Serif", CategoryCodeFontSize, FontStyle.Bold);
+            Font categoryCodeFont = new Font("Microsoft Sans Serif", categoryCodeFontSize, FontStyle.Bold);
             Font productNameFont = new Font("Tahoma", 10.75f, FontStyle.Bold);
 
             Font productSupplierFont = new Font("Microsoft Sans Serif", productNameFontSize, FontStyle.Regular);
@@ -1088,8 +1077,8 @@ namespace Barcode_Printer
                     var itemChineseName = item.ChineseName ?? "";
 
                     var priceDisplay = setting.PriceCurrency + " " + item.CurrentSellingPrice.ToString("N2");
-                    var currentbarcode = item.CurrentBarcode;
-                    barcode.Data = currentbarcode;
+                    var currentBarcode = item.CurrentBarcode;
+                    barcode.Data = currentBarcode;
 
                     Rectangle paper = new Rectangle(defaultWidth * i + defaultPositionX, defaultPositionY, defaultWidth - 6, defaultHeight);
                     graphics.DrawRectangle(new Pen(GraphicsHelper.BlackBrush), paper);
@@ -1110,8 +1099,8 @@ namespace Barcode_Printer
                     Rectangle dateRectangle = new Rectangle(defaultWidth * i + branchCodePositionX + defaultPositionX, branchCodePositionY + defaultPositionY + 80, defaultWidth / 2, 35);
                     GraphicsHelper.DrawString(graphics, itemChineseName.ToUpper(), productSupplierFont, dateRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
 
-                    Rectangle priceDisplayRectnagle = new Rectangle(defaultWidth * i + branchCodePositionX + defaultPositionX + (defaultWidth / 2), branchCodePositionY + defaultPositionY + 80, defaultWidth / 2, 30);
-                    GraphicsHelper.DrawString(graphics, priceDisplay.ToUpper(), branchCodeFont, priceDisplayRectnagle, GraphicsHelper.BlackBrush, GraphicsHelper.CenterMiddleStringFormat);
+                    Rectangle priceDisplayRectangle = new Rectangle(defaultWidth * i + branchCodePositionX + defaultPositionX + (defaultWidth / 2), branchCodePositionY + defaultPositionY + 80, defaultWidth / 2, 30);
+                    GraphicsHelper.DrawString(graphics, priceDisplay.ToUpper(), branchCodeFont, priceDisplayRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.CenterMiddleStringFormat);
                 }
             }
           
@@ -1143,7 +1132,6 @@ namespace Barcode_Printer
             int _namey = 66;
             //
             int _secondpricey = 80;
-            int _pricex = defaultWidth - 70 - 3;
             int _pricey = 73;
 
 
@@ -1175,11 +1163,11 @@ namespace Barcode_Printer
 
             // font size
             float branchCodeFontSize = 10.75f;
-            float CategoryCodeFontSize = 10.75f;
+            float categoryCodeFontSize = 10.75f;
             float productNameFontSize = 5.5f;
 
             Font branchCodeFont = new Font("Microsoft Sans Serif", branchCodeFontSize, FontStyle.Bold);
-            Font categoryCodeFont = new Font("Microsoft Sans Serif", CategoryCodeFontSize, FontStyle.Bold);
+            Font categoryCodeFont = new Font("Microsoft Sans Serif", categoryCodeFontSize, FontStyle.Bold);
 
             Font productFont = new Font("Tahoma", 7, FontStyle.Bold);
 
@@ -1188,13 +1176,13 @@ namespace Barcode_Printer
             Font promoPriceFont = new Font("Tahoma", 9, FontStyle.Bold);
 
             Font barcodeFont1 = new Font("Tahoma", 14, FontStyle.Bold);
-            Font barcodeFaonnt2 = new Font("Tahoma", 9.5f, FontStyle.Bold);
+            Font productNameLabelFont = new Font("Tahoma", 9.5f, FontStyle.Bold);
             Font priceFont = new Font("Tahoma", 7.25f, FontStyle.Bold);
-            Font barcodeFont = new Font("Tahoma", 30, FontStyle.Bold);
+            Font priceDisplayFont = new Font("Tahoma", 30, FontStyle.Bold);
             Font text2 = new Font("Microsoft Sans Serif", 21, FontStyle.Bold);
 
             Font productFontName = new Font("Tahoma", 5.5f, FontStyle.Bold);
-            Font barcodeFont4 = new Font("Tahoma", 35, FontStyle.Bold);
+            Font currencyFont = new Font("Tahoma", 35, FontStyle.Bold);
 
             Font barcodeFont2 = new Font("Microsoft Sans Serif", 5.5f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
 
@@ -1257,14 +1245,14 @@ namespace Barcode_Printer
                         priceType = "PURCHASE";
                     }
 
-                    string branchCode, barcode_display, priceDisplay, sellingPrice, promoPriceDisplay, quantiyDisplay, otherInformationDisplay, productName, department, categoryName, productDate;
+                    string branchCode, barcodeDisplay, priceDisplay, sellingPrice, promoPriceDisplay, quantityDisplay, otherInformationDisplay, productName, department, categoryName, productDate;
                     branchCode = item.BranchCode;
-                    barcode_display = item.CurrentBarcode;
+                    barcodeDisplay = item.CurrentBarcode;
 
                     priceDisplay = item.CurrentSellingPrice.ToString("N2");
                     sellingPrice = item.SellingPrice.ToString("N2");
                     promoPriceDisplay = item.WholesalePrice.ToString("N2");
-                    quantiyDisplay = setting.WholesalePriceLabel ? "WSP - 25.00 " : (item.PromotionQuantity.ToString() + " UP");
+                    quantityDisplay = setting.WholesalePriceLabel ? "WSP - 25.00 " : (item.PromotionQuantity.ToString() + " UP");
                     otherInformationDisplay = item.GetDisplayOtherInformation;
                     productName = item.CurrentDisplayName;
                     if (productName.Length > 39)
@@ -1296,11 +1284,9 @@ namespace Barcode_Printer
                         promoPriceDisplay = item.OriginalPrice.ToString("N2");
                     }
 
-                    barcode.Data = barcode_display;
+                    barcode.Data = barcodeDisplay;
 
-                    Rectangle paper = new Rectangle(defaultWidth * i + defaultPositionX, defaultPositionY, defaultWidth - 6, defaultHeight);
-
-                    Rectangle barcodeRectangle = new Rectangle(defaultWidth * i + defaultPositionX + barcodePositionX + (int)((double)(defaultWidth / 2)) + 20, barcodePositionY + defaultPositionY - 6, defaultWidth / 2 - 10, barcode.Height);
+                    Rectangle barcodeRectangle = new Rectangle(defaultWidth * i + defaultPositionX + barcodePositionX + (defaultWidth / 2) + 20, barcodePositionY + defaultPositionY - 6, defaultWidth / 2 - 10, barcode.Height);
 
                     barcode.Draw(graphics, barcodeRectangle);
 
@@ -1310,24 +1296,24 @@ namespace Barcode_Printer
                     if (setting.PrintCurrency)
                     {
                         Rectangle pesoLabel = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX + 1, defaultPositionY + 55, defaultWidth / 2 - 100, 50);
-                        GraphicsHelper.DrawString(graphics, "P", barcodeFont4, pesoLabel, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
+                        GraphicsHelper.DrawString(graphics, "P", currencyFont, pesoLabel, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
                     }
 
                     Rectangle priceDisplayRectangle = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX + 40, defaultPositionY + 55, defaultWidth - 50, 50);
 
-                    GraphicsHelper.DrawString(graphics, GlobalVariable.Settings.DesignSettings.PrintedPrice == PriceType.WholesaleRetailPrice ? sellingPrice : priceDisplay, barcodeFont, priceDisplayRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.CenterMiddleStringFormat);
+                    GraphicsHelper.DrawString(graphics, GlobalVariable.Settings.DesignSettings.PrintedPrice == PriceType.WholesaleRetailPrice ? sellingPrice : priceDisplay, priceDisplayFont, priceDisplayRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.CenterMiddleStringFormat);
 
                     if (GlobalVariable.Settings.DesignSettings.PrintedPrice != PriceType.WholesaleRetailPrice)
                     {
                         //regular price
                         Rectangle newProductNameLabel = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX + 10, productNamePositionY + defaultPositionY + 35, defaultWidth - 130, 30);
-                        GraphicsHelper.DrawString(graphics, productName, barcodeFaonnt2, newProductNameLabel, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
+                        GraphicsHelper.DrawString(graphics, productName, productNameLabelFont, newProductNameLabel, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
 
-                        Rectangle categoryRecrangle = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX + 170, productNamePositionY + defaultPositionY + 35, defaultWidth / 2 - 40, 20);
-                        GraphicsHelper.DrawString(graphics, categoryName, productFontName, categoryRecrangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
+                        Rectangle categoryRectangle = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX + 170, productNamePositionY + defaultPositionY + 35, defaultWidth / 2 - 40, 20);
+                        GraphicsHelper.DrawString(graphics, categoryName, productFontName, categoryRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
 
-                        Rectangle otherInforecrangle = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX + 170, productNamePositionY + defaultPositionY + 46, defaultWidth / 2 - 30, 20);
-                        GraphicsHelper.DrawString(graphics, otherInformationDisplay, productFontName, otherInforecrangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
+                        Rectangle otherInfoRectangle = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX + 170, productNamePositionY + defaultPositionY + 46, defaultWidth / 2 - 30, 20);
+                        GraphicsHelper.DrawString(graphics, otherInformationDisplay, productFontName, otherInfoRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
 
                         Rectangle productCodeLabel = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX + 246, productNamePositionY + defaultPositionY + 55, defaultWidth / 2 - 30, 20);
                         GraphicsHelper.DrawString(graphics, productDate, productFontName, productCodeLabel, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
@@ -1335,7 +1321,7 @@ namespace Barcode_Printer
                     else if (GlobalVariable.Settings.DesignSettings.PrintedPrice == PriceType.WholesaleRetailPrice)
                     {
                         Rectangle newProductNameLabel = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX + 10, productNamePositionY + defaultPositionY + 35, defaultWidth - 20, 15);
-                        GraphicsHelper.DrawString(graphics, productName, barcodeFaonnt2, newProductNameLabel, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
+                        GraphicsHelper.DrawString(graphics, productName, productNameLabelFont, newProductNameLabel, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
 
                         //wholesale price only
                         Rectangle wholesalePriceLabel = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX + 70, productNamePositionY + defaultPositionY + 48, defaultWidth / 2, 20);
@@ -1344,11 +1330,11 @@ namespace Barcode_Printer
                         if (setting.PrintCurrency)
                         {
                             Rectangle wholesalePriceLabelKey = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX + 190, productNamePositionY + defaultPositionY + 48, defaultWidth / 3 - 1, 20);
-                            GraphicsHelper.DrawString(graphics, "P" + promoPriceDisplay, barcodeFaonnt2, wholesalePriceLabelKey, GraphicsHelper.BlackBrush, GraphicsHelper.RightMiddleStringFormat);
+                            GraphicsHelper.DrawString(graphics, "P" + promoPriceDisplay, productNameLabelFont, wholesalePriceLabelKey, GraphicsHelper.BlackBrush, GraphicsHelper.RightMiddleStringFormat);
                         }
 
-                        Rectangle packingdte = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX+5, productNamePositionY + defaultPositionY + 55, defaultWidth/2-30, 20);
-                        GraphicsHelper.DrawString(graphics, productDate, productFontName, packingdte, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
+                        Rectangle packingDateRectangle = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX+5, productNamePositionY + defaultPositionY + 55, defaultWidth/2-30, 20);
+                        GraphicsHelper.DrawString(graphics, productDate, productFontName, packingDateRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
                     }
 
                 }
@@ -1382,7 +1368,6 @@ namespace Barcode_Printer
             int _namey = 66;
             //
             int _secondpricey = 80;
-            int _pricex = defaultWidth - 70 - 3;
             int _pricey = 73;
 
 
@@ -1477,14 +1462,14 @@ namespace Barcode_Printer
                     {
                     }
 
-                    string branchCode, barcode_display, priceDisplay, sellingPrice, promoPriceDisplay, quantiyDisplay, otherInformationDisplay, productName, department, categoryName, productDate;
+                    string branchCode, barcodeDisplay, priceDisplay, sellingPrice, promoPriceDisplay, quantityDisplay, otherInformationDisplay, productName, department, categoryName, productDate;
                     branchCode = item.BranchCode;
-                    barcode_display = item.CurrentBarcode;
+                    barcodeDisplay = item.CurrentBarcode;
 
                     priceDisplay = item.CurrentSellingPrice.ToString("N2");
                     sellingPrice = item.SellingPrice.ToString("N2");
                     promoPriceDisplay = item.WholesalePrice.ToString("N2");
-                    quantiyDisplay = setting.WholesalePriceLabel ? "WSP - 25.00 " : (item.PromotionQuantity.ToString() + " UP");
+                    quantityDisplay = setting.WholesalePriceLabel ? "WSP - 25.00 " : (item.PromotionQuantity.ToString() + " UP");
                     otherInformationDisplay = item.GetDisplayOtherInformation;
                     productName = item.CurrentDisplayName;
                     if (productName.Length > 39)
@@ -1515,9 +1500,7 @@ namespace Barcode_Printer
                         promoPriceDisplay = item.OriginalPrice.ToString("N2");
                     }
 
-                    barcode.Data = barcode_display;
-
-                    Rectangle paper = new Rectangle(defaultWidth * i + defaultPositionX, defaultPositionY, defaultWidth - 6, defaultHeight);
+                    barcode.Data = barcodeDisplay;
 
                     Rectangle barcodeRectangle = new Rectangle(defaultWidth * i + defaultPositionX + barcodePositionX, barcodePositionY + defaultPositionY - 10, defaultWidth / 2, barcode.Height);
 
@@ -1562,7 +1545,6 @@ namespace Barcode_Printer
             int _namey = 66;
             //
             int _secondpricey = 80;
-            int _pricex = defaultWidth - 70 - 3;
             int _pricey = 73;
 
 
@@ -1596,19 +1578,19 @@ namespace Barcode_Printer
             var secondPricePositionY = pricePositionY + 10;
 
             // string format alignment
-            StringFormat BranchCodeAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.BranchCodeAlignment);
-            StringFormat CategoryCodeAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.CategoryCodeAlignment);
-            StringFormat ProductNameAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.ProductNameAlignment);
+            StringFormat branchCodeAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.BranchCodeAlignment);
+            StringFormat categoryCodeAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.CategoryCodeAlignment);
+            StringFormat productNameAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.ProductNameAlignment);
 
             // font size
             float branchCodeFontSize = (float)Convert.ToDouble(setting.BranchCodeFontSize);
-            float CategoryCodeFontSize = (float)Convert.ToDouble(setting.CategoryCodeFontSize);
+            float categoryCodeFontSize = (float)Convert.ToDouble(setting.CategoryCodeFontSize);
             float productNameFontSize = (float)Convert.ToDouble(setting.ProductNameFontSize);
 
-            Font branchCodeFont = new Font(setting.BranchCodeFontStyle.ToString(), branchCodeFontSize, DataManipulationHelper.BoolToFontStyle(setting.BranchCodeFontBold));
-            Font categoryCodeFont = new Font(setting.CategoryCodeFontStyle.ToString(), CategoryCodeFontSize, DataManipulationHelper.BoolToFontStyle(setting.CategoryCodeFontBold));
+            Font branchCodeFont = new Font(setting.BranchCodeFontStyle, branchCodeFontSize, DataManipulationHelper.BoolToFontStyle(setting.BranchCodeFontBold));
+            Font categoryCodeFont = new Font(setting.CategoryCodeFontStyle, categoryCodeFontSize, DataManipulationHelper.BoolToFontStyle(setting.CategoryCodeFontBold));
             Font otherInformationFont = new Font("Tahoma", 10.75f, FontStyle.Bold);
-            Font productNameFont = new Font(setting.ProductNameFontStyle.ToString(), productNameFontSize, DataManipulationHelper.BoolToFontStyle(setting.ProductNameFontBold));
+            Font productNameFont = new Font(setting.ProductNameFontStyle, productNameFontSize, DataManipulationHelper.BoolToFontStyle(setting.ProductNameFontBold));
             Font priceFont = new Font("Tahoma", 7.25f, FontStyle.Bold);
             Font promoPriceFont = new Font("Tahoma", 9.25f, FontStyle.Bold);
 
@@ -1656,20 +1638,20 @@ namespace Barcode_Printer
                 {
                     Product item = products[_AllProducts[_CurrentProductIndex + i]];
 
-                    string branchCode, categoryCode, barcode_display, priceDisplay, promoPriceDisplay, promoStickerDisplay, quantiyDisplay, otherInformationDisplay;
+                    string branchCode, categoryCode, barcodeDisplay, priceDisplay, promoPriceDisplay, promoStickerDisplay, quantityDisplay, otherInformationDisplay;
                     branchCode = item.BranchCode;
                     categoryCode = item.CategoryCode;
-                    barcode_display = item.CurrentBarcode;
+                    barcodeDisplay = item.CurrentBarcode;
 
                     priceDisplay = setting.PriceCurrency + " " + item.CurrentSellingPrice.ToString("N2");
                     promoPriceDisplay = setting.PriceCurrency + " " + item.CurrentPromotionPrice.ToString("N2");
                     promoStickerDisplay = "RP";
-                    quantiyDisplay = setting.WholesalePriceLabel ? "WSP" : (item.PromotionQuantity.ToString() + " UP");
+                    quantityDisplay = setting.WholesalePriceLabel ? "WSP" : (item.PromotionQuantity.ToString() + " UP");
                     otherInformationDisplay = item.GetDisplayOtherInformation;
 
                     string productName = item.CurrentDisplayName;
                     int midSpace = Convert.ToInt32(setting.MidSpace);
-                    barcode.Data = barcode_display;
+                    barcode.Data = barcodeDisplay;
                     var branch = GlobalVariable.Branch.Code.Length > 5 ? GlobalVariable.Branch.Code.Substring(0, 5) : GlobalVariable.Branch.Code;
                     branchCode = branch.Split(' ').ElementAt(0);
                     if(setting.UseCodeFromCategoryName){
@@ -1684,8 +1666,6 @@ namespace Barcode_Printer
                         categoryCode = categoryCode.Substring(0, 5);
                     }
 
-                    Rectangle paper = new Rectangle(defaultWidth * i + defaultPositionX, defaultPositionY, defaultWidth - 6, defaultHeight);
-
                     Rectangle barcodeRectangle = new Rectangle((defaultWidth + midSpace) * i + defaultPositionX + barcodePositionX, barcodePositionY + defaultPositionY, defaultWidth, barcode.Height);
 
                     Rectangle branchCodeRectangle = new Rectangle(defaultWidth * i + defaultPositionX + branchCodePositionX - (categoryCodePositionX + 30), (defaultPositionY + branchCodePositionY - 1), defaultWidth, 15);
@@ -1695,12 +1675,12 @@ namespace Barcode_Printer
                     barcode.Draw(graphics, barcodeRectangle);
                     if (!setting.HideBranchCode)
                     {
-                        GraphicsHelper.DrawString(graphics, branchCode, branchCodeFont, branchCodeRectangle, GraphicsHelper.BlackBrush, BranchCodeAlignment);
+                        GraphicsHelper.DrawString(graphics, branchCode, branchCodeFont, branchCodeRectangle, GraphicsHelper.BlackBrush, branchCodeAlignment);
                     }
                     
                     if (!setting.HideCategoryCode)
                     {
-                        GraphicsHelper.DrawString(graphics, categoryCode, categoryCodeFont, categoryCodeRectangle, GraphicsHelper.BlackBrush, CategoryCodeAlignment);
+                        GraphicsHelper.DrawString(graphics, categoryCode, categoryCodeFont, categoryCodeRectangle, GraphicsHelper.BlackBrush, categoryCodeAlignment);
                     }
 
                     if (!setting.HidePrice)
@@ -1719,7 +1699,7 @@ namespace Barcode_Printer
                             GraphicsHelper.DrawString(graphics, promoStickerDisplay, productNameFont, promoTypeSaleRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.CenterMiddleStringFormat);
 
                             Rectangle promoQuantitySale = new Rectangle(defaultWidth * i + defaultPositionX + (defaultWidth / 2), secondPricePositionY + defaultPositionY, defaultWidth / 2, 15);
-                            GraphicsHelper.DrawString(graphics, quantiyDisplay, productNameFont, promoQuantitySale, GraphicsHelper.BlackBrush, GraphicsHelper.CenterMiddleStringFormat);
+                            GraphicsHelper.DrawString(graphics, quantityDisplay, productNameFont, promoQuantitySale, GraphicsHelper.BlackBrush, GraphicsHelper.CenterMiddleStringFormat);
 
                         }
                         else
@@ -1741,7 +1721,7 @@ namespace Barcode_Printer
                     if (!setting.HideProductName)
                     {
                         Rectangle productRectangle = new Rectangle((defaultWidth + midSpace) * i + defaultPositionX + productNamePositionX + 3, productNamePositionY + defaultPositionY, defaultWidth, defaultHeight);
-                        GraphicsHelper.DrawString(graphics, productName, productNameFont, productRectangle, GraphicsHelper.BlackBrush, ProductNameAlignment);
+                        GraphicsHelper.DrawString(graphics, productName, productNameFont, productRectangle, GraphicsHelper.BlackBrush, productNameAlignment);
                     }
                 }
             }
@@ -1795,25 +1775,25 @@ namespace Barcode_Printer
 
             // font size
             float branchCodeFontSize = (float)Convert.ToDouble(setting.BranchCodeFontSize);
-            float CategoryCodeFontSize = (float)Convert.ToDouble(setting.CategoryCodeFontSize);
+            float categoryCodeFontSize = (float)Convert.ToDouble(setting.CategoryCodeFontSize);
 
             // string format alignment
-            StringFormat BranchCodeAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.BranchCodeAlignment);
+            StringFormat branchCodeAlignment = DataManipulationHelper.ConvertToFormatAlignment(setting.BranchCodeAlignment);
 
-            var BranchCodeFontStyle = setting.BranchCodeFontStyle.ToString();
-            var CategoryCodeFontStyle = setting.CategoryCodeFontStyle.ToString();
-            var OtherInfoFontStyle = setting.OtherInfoFontStyle.ToString();
-            var ProductNameFontStyle = setting.ProductNameFontStyle.ToString();
+            var branchCodeFontName = setting.BranchCodeFontStyle;
+            var categoryCodeFontName = setting.CategoryCodeFontStyle;
+            var otherInfoFontName = setting.OtherInfoFontStyle;
+            var productNameFontName = setting.ProductNameFontStyle;
 
-            Font branchCodeFont = new Font(BranchCodeFontStyle, branchCodeFontSize, FontStyle.Bold);
-            Font categoryCodeFont = new Font(CategoryCodeFontStyle, CategoryCodeFontSize, FontStyle.Bold);
+            Font branchCodeFont = new Font(branchCodeFontName, branchCodeFontSize, FontStyle.Bold);
+            Font categoryCodeFont = new Font(categoryCodeFontName, categoryCodeFontSize, FontStyle.Bold);
             Font priceFont = new Font("Tahoma", 7f, FontStyle.Bold);
-            Font productNameFont = new Font(ProductNameFontStyle, 9.5f, FontStyle.Bold);
+            Font productNameFont = new Font(productNameFontName, 9.5f, FontStyle.Bold);
             Font priceFontBig1CAR = new Font("Tahoma", 30, FontStyle.Bold);
             Font toDateFontHundlerBig = new Font("Tahoma", 5.5f, FontStyle.Bold);
             Font currencyFont = new Font("Tahoma", 35, FontStyle.Bold);
             Font barcodeFont = new Font("Microsoft Sans Serif", 5.5f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-            Font otherInformationFont = new Font(OtherInfoFontStyle, 5.5f, FontStyle.Bold);
+            Font otherInformationFont = new Font(otherInfoFontName, 5.5f, FontStyle.Bold);
 
             BarcodeControl barcode = new BarcodeControl()
             {
@@ -1856,9 +1836,9 @@ namespace Barcode_Printer
                         priceType = "PURCHASE";
                     }
 
-                    string barcode_display, priceDisplay, sellingPrice, promoPriceDisplay, otherInformationDisplay, productName, branchCode, categoryName, productDate;
+                    string barcodeDisplay, priceDisplay, sellingPrice, promoPriceDisplay, otherInformationDisplay, productName, branchCode, categoryName, productDate;
                     branchCode = item.BranchCode;
-                    barcode_display = item.CurrentBarcode;
+                    barcodeDisplay = item.CurrentBarcode;
 
                     priceDisplay = item.CurrentSellingPrice.ToString("N2");
                     sellingPrice = item.SellingPrice.ToString("N2");
@@ -1893,7 +1873,7 @@ namespace Barcode_Printer
                         promoPriceDisplay = item.OriginalPrice.ToString("N2");
                     }
 
-                    barcode.Data = barcode_display;
+                    barcode.Data = barcodeDisplay;
 
                     Rectangle barcodeRectangle = new Rectangle(defaultWidth * i + defaultPositionX + barcodePositionX + (defaultWidth / 2) + 20, barcodePositionY + defaultPositionY - 6, defaultWidth/2 - 10, barcode.Height);
                     barcode.Draw(graphics, barcodeRectangle);
@@ -1921,20 +1901,20 @@ namespace Barcode_Printer
                             {
                                 categoryName = item.CategoryCode;
                             }
-                            Rectangle categoryRecrangle = new Rectangle(defaultWidth * i + categoryCodePositionX + defaultPositionX + 173, categoryCodePositionY + defaultPositionY + 100, defaultWidth / 2 - 40, 20);
-                            GraphicsHelper.DrawString(graphics, categoryName, categoryCodeFont, categoryRecrangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
+                            Rectangle categoryRectangle = new Rectangle(defaultWidth * i + categoryCodePositionX + defaultPositionX + 173, categoryCodePositionY + defaultPositionY + 100, defaultWidth / 2 - 40, 20);
+                            GraphicsHelper.DrawString(graphics, categoryName, categoryCodeFont, categoryRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
                         }
 
                         if (!setting.HideOtherInfo)
                         {
-                            Rectangle otherInforecrangle = new Rectangle(defaultWidth * i + otherInfoPositionX + defaultPositionX + 173, otherInfoPositionY + defaultPositionY + 54, defaultWidth / 2 - 30, 20);
-                            GraphicsHelper.DrawString(graphics, otherInformationDisplay, otherInformationFont, otherInforecrangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
+                            Rectangle otherInfoRectangle = new Rectangle(defaultWidth * i + otherInfoPositionX + defaultPositionX + 173, otherInfoPositionY + defaultPositionY + 54, defaultWidth / 2 - 30, 20);
+                            GraphicsHelper.DrawString(graphics, otherInformationDisplay, otherInformationFont, otherInfoRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
                         }
 
                         if (!setting.HideBranchCode)
                         {
                             Rectangle branchCodeRectangle = new Rectangle(defaultWidth * i + branchCodePositionX + defaultPositionX, branchCodePositionY + defaultPositionY, defaultWidth / 2 - 30, 50);
-                            GraphicsHelper.DrawString(graphics, branchCode, branchCodeFont, branchCodeRectangle, GraphicsHelper.BlackBrush, BranchCodeAlignment);
+                            GraphicsHelper.DrawString(graphics, branchCode, branchCodeFont, branchCodeRectangle, GraphicsHelper.BlackBrush, branchCodeAlignment);
                         }
 
                         Rectangle productCodeLabel = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX + 246, productNamePositionY + defaultPositionY + 55, defaultWidth / 2 - 30, 20);
@@ -1955,8 +1935,8 @@ namespace Barcode_Printer
                         }
 
 
-                        Rectangle packingdte = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX+5, productNamePositionY + defaultPositionY + 55, defaultWidth/2-30, 20);
-                        GraphicsHelper.DrawString(graphics, productDate, toDateFontHundlerBig, packingdte, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
+                        Rectangle packingDateRectangle = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX+5, productNamePositionY + defaultPositionY + 55, defaultWidth/2-30, 20);
+                        GraphicsHelper.DrawString(graphics, productDate, toDateFontHundlerBig, packingDateRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
                     }
 
                 }
