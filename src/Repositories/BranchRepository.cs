@@ -47,7 +47,7 @@ namespace Barcode_Printer.Repositories
                 if (Ctx.IsCancellationRequested) return null;
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
             return null;
@@ -79,20 +79,20 @@ namespace Barcode_Printer.Repositories
                 {
                     foreach (var item in branchList)
                     {
-                        Branch Obj = new Branch();
+                        Branch obj = new Branch();
 
                         if (item.code != null)
                         {
-                            Obj.Code = item.code;
+                            obj.Code = item.code;
                         }
-                        Obj.Id = item.id;
-                        Obj.Name = item.name;
-                        branch.Add(Obj);
+                        obj.Id = item.id;
+                        obj.Name = item.name;
+                        branch.Add(obj);
                     }
                     return branch;
                 }
             }
-            catch (Exception err)
+            catch (Exception)
             {
             }
             return null;

@@ -35,8 +35,8 @@ namespace Barcode_Printer.Repositories
             {
                 if (data == null || Ctx.IsCancellationRequested) return null;
 
-                var PurchaseInboundDetail = JsonConvert.DeserializeObject<List<ProductInboundDetail>>(data["values"]["details"]["data"].ToString());
-                var result = (from l in PurchaseInboundDetail
+                var details = JsonConvert.DeserializeObject<List<ProductInboundDetail>>(data["values"]["details"]["data"].ToString());
+                var result = (from l in details
                               group l by l.Product._id into cl
                               select new
                               {
@@ -46,10 +46,9 @@ namespace Barcode_Printer.Repositories
 
                 List<long> ids = result.OrderBy(x => x.ProductId).Select(x => x.ProductId.Value).ToList();
 
-                var Products = await repo.GetSelectedProducts(ids, "00/00");
-                Dictionary<Product, decimal> SaveProductInLocalDb = new Dictionary<Product, decimal>();
+                var products = await repo.GetSelectedProducts(ids, "00/00");
                 
-                    return SaveProductInLocalDb = (from prod in Products
+                    return (from prod in products
                                                    join qty in result on prod.Id equals qty.ProductId
                                                    select new
                                                    {
@@ -57,10 +56,10 @@ namespace Barcode_Printer.Repositories
                                                        Qty = qty.Qty
                                                    }).ToDictionary(x => x.Product, x => Decimal.Parse(x.Qty));
             }
-            catch (OperationCanceledException e)
+            catch (OperationCanceledException)
             {
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
@@ -139,11 +138,11 @@ namespace Barcode_Printer.Repositories
 
                 }
             }
-            catch (OperationCanceledException e)
+            catch (OperationCanceledException)
             {
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
             return null;

@@ -125,7 +125,7 @@ namespace Barcode_Printer.Repositories
                     {
                         string systemBarcode = "";
                         string clientBarcode1 = "";
-                        string[] categoryTask = { "", "" };
+                        string[] category = { "", "" };
                         string[] supplier = { "" };
 
                         JObject result = JObject.Parse(json);
@@ -178,19 +178,19 @@ namespace Barcode_Printer.Repositories
                             }
                         }
 
-                        var _dateTime = "";
+                        var receivedDate = "";
 
                         if (_branchReceivedDateDictionary.TryGetValue(systemBarcode, out _receivedDateDictionary))
                         {
                             DateTime dateTime;
-                            _dateTime = DateTime.TryParse(_receivedDateDictionary.FirstOrDefault(b => b.Key == GlobalVariable.SyncBranch_ID).Value, out dateTime) ? dateTime.Date.ToString("MM/yy") : "00/00";
+                            receivedDate = DateTime.TryParse(_receivedDateDictionary.FirstOrDefault(b => b.Key == GlobalVariable.SyncBranch_ID).Value, out dateTime) ? dateTime.Date.ToString("MM/yy") : "00/00";
                         }
                         else
                         {
-                            _dateTime = "00/00";
+                            receivedDate = "00/00";
                         }
 
-                        categoryTask = await GetCategoryTask(ps.Category._id.ToString());
+                        category = await GetCategoryTask(ps.Category._id.ToString());
                         supplier = await GetSupplierTask(ps.Supplier._id.ToString());
 
                         var product = new Product()
@@ -198,8 +198,8 @@ namespace Barcode_Printer.Repositories
                             Id = ps.Id,
                             ChineseName = ps.Chinese_Name,
                             BigQuantity = 0,
-                            CategoryCode = categoryTask[0],
-                            CategoryName = categoryTask[1],
+                            CategoryCode = category[0],
+                            CategoryName = category[1],
                             SystemBarcode = systemBarcode.Length == 13
                                             && GlobalVariable.Settings.GetBarcodeType() == BarcodeType.EAN13 ? systemBarcode.Substring(0, 12) : systemBarcode,
                             ClientBarcode = clientBarcode1.Length == 13
@@ -218,9 +218,9 @@ namespace Barcode_Printer.Repositories
                             PackageSellingPrice = 0,
                             PackageWholesalePrice = 0,
                             PackageQuantity = 0,
-                            ReceivedDate = _dateTime,
+                            ReceivedDate = receivedDate,
                             DepartmentName = "",
-                            DepartmentCode = categoryTask[2],
+                            DepartmentCode = category[2],
                             SupplierCode = supplier[0],
                             SupplierModeCode = "",
                             HasPackage = false,
@@ -299,7 +299,7 @@ namespace Barcode_Printer.Repositories
                     var response = products.values.data;
                     string systemBarcode = "";
                     string clientBarcode1 = "";
-                    string[] categoryTask = { "", "" };
+                    string[] category = { "", "" };
                     string[] supplier = { "" };
                     var pList = new List<Product>();
 
@@ -312,8 +312,8 @@ namespace Barcode_Printer.Repositories
                             _receivedDateDictionary = new Dictionary<long, string>();
                             foreach (var item in ps.ReceivedDates)
                             {
-                                var _data = ps.ReceivedDates.FirstOrDefault(b => b.Branch == item.Branch).Received_Date;
-                                _receivedDateDictionary.Add(item.Branch, _data);
+                                var receivedDate = ps.ReceivedDates.FirstOrDefault(b => b.Branch == item.Branch).Received_Date;
+                                _receivedDateDictionary.Add(item.Branch, receivedDate);
                             }
 
                             if (ps.Barcodes.data.Count > 0)
@@ -367,7 +367,7 @@ namespace Barcode_Printer.Repositories
                                 _branchReceivedDateDictionary.Add(systemBarcode, _receivedDateDictionary);
                             }
 
-                            categoryTask = await GetCategoryTask(ps.Category._id.ToString());
+                            category = await GetCategoryTask(ps.Category._id.ToString());
                             supplier = await GetSupplierTask(ps.Supplier._id.ToString());
 
                             var product = new Product()
@@ -375,8 +375,8 @@ namespace Barcode_Printer.Repositories
                                 Id = ps.Id,
                                 ChineseName = ps.Chinese_Name,
                                 BigQuantity = 0,
-                                CategoryCode = categoryTask[0],
-                                CategoryName = categoryTask[1],
+                                CategoryCode = category[0],
+                                CategoryName = category[1],
                                 SystemBarcode = systemBarcode.Length == 13 && GlobalVariable.Settings.GetBarcodeType() == BarcodeType.EAN13 ? systemBarcode.Substring(0, 12) : systemBarcode,
                                 ClientBarcode = clientBarcode1.Length == 13 && GlobalVariable.Settings.GetBarcodeType() == BarcodeType.EAN13 ? clientBarcode1.Substring(0, 12) : clientBarcode1,
                                 CurrentDate = DateTime.Now.ToString("MM/yy"),
@@ -395,7 +395,7 @@ namespace Barcode_Printer.Repositories
                                 PackageQuantity = 0,
                                 ReceivedDate = DateTime.TryParse(ps.ReceivedDates.FirstOrDefault(b => b.Branch == GlobalVariable.SyncBranch_ID)?.Received_Date, out DateTime dateTime) ? dateTime.ToString("MM/yy") : "00/00",
                                 DepartmentName = "",
-                                DepartmentCode = categoryTask[2],
+                                DepartmentCode = category[2],
                                 SupplierCode = supplier[0],
                                 SupplierModeCode = "",
                                 HasPackage = false,
@@ -445,7 +445,7 @@ namespace Barcode_Printer.Repositories
                     var response = products.values.data;
                     string systemBarcode = "";
                     string clientBarcode1 = "";
-                    string[] categoryTask = { "", "" };
+                    string[] category = { "", "" };
                     string[] supplier = { "" };
                     var pList = new List<Product>();
 
@@ -501,7 +501,7 @@ namespace Barcode_Printer.Repositories
                                 }
                             }
 
-                            categoryTask = await GetCategoryTask(ps.Category._id.ToString());
+                            category = await GetCategoryTask(ps.Category._id.ToString());
                             supplier = await GetSupplierTask(ps.Supplier._id.ToString());
 
                             var product = new Product()
@@ -509,8 +509,8 @@ namespace Barcode_Printer.Repositories
                                 Id = ps.Id,
                                 ChineseName = ps.Chinese_Name,
                                 BigQuantity = 0,
-                                CategoryCode = categoryTask[0],
-                                CategoryName = categoryTask[1],
+                                CategoryCode = category[0],
+                                CategoryName = category[1],
                                 SystemBarcode = systemBarcode.Length == 13 && GlobalVariable.Settings.GetBarcodeType() == BarcodeType.EAN13 ? systemBarcode.Substring(0, 12) : systemBarcode,
                                 ClientBarcode = clientBarcode1.Length == 13 && GlobalVariable.Settings.GetBarcodeType() == BarcodeType.EAN13 ? clientBarcode1.Substring(0, 12) : clientBarcode1,
                                 CurrentDate = DateTime.Now.ToString("MM/yy"),
@@ -529,7 +529,7 @@ namespace Barcode_Printer.Repositories
                                 PackageQuantity = 0,
                                 ReceivedDate = DateTime.TryParse(ps.ReceivedDates.FirstOrDefault(b => b.Branch == GlobalVariable.SyncBranch_ID)?.Received_Date, out DateTime dateTime) ? dateTime.ToString("MM/yy") : "00/00",
                                 DepartmentName = "",
-                                DepartmentCode = categoryTask[2],
+                                DepartmentCode = category[2],
                                 SupplierCode = supplier[0],
                                 SupplierModeCode = "",
                                 HasPackage = false,
@@ -579,7 +579,7 @@ namespace Barcode_Printer.Repositories
                     var response = products;
                     string systemBarcode = "";
                     string clientBarcode1 = "";
-                    string[] categoryTask = { "", "" };
+                    string[] category = { "", "" };
                     string[] supplier = { "" };
                     var pList = new List<Product>();
 
@@ -635,7 +635,7 @@ namespace Barcode_Printer.Repositories
                                 }
                             }
 
-                            categoryTask = await GetCategoryTask(ps.Category._id.ToString());
+                            category = await GetCategoryTask(ps.Category._id.ToString());
                             supplier = await GetSupplierTask(ps.Supplier._id.ToString());
 
                             var product = new Product()
@@ -643,8 +643,8 @@ namespace Barcode_Printer.Repositories
                                 Id = ps.Id,
                                 ChineseName = ps.Chinese_Name,
                                 BigQuantity = 0,
-                                CategoryCode = categoryTask[0],
-                                CategoryName = categoryTask[1],
+                                CategoryCode = category[0],
+                                CategoryName = category[1],
                                 SystemBarcode = systemBarcode.Length == 13 && GlobalVariable.Settings.GetBarcodeType() == BarcodeType.EAN13 ? systemBarcode.Substring(0, 12) : systemBarcode,
                                 ClientBarcode = clientBarcode1.Length == 13 && GlobalVariable.Settings.GetBarcodeType() == BarcodeType.EAN13 ? clientBarcode1.Substring(0, 12) : clientBarcode1,
                                 CurrentDate = DateTime.Now.ToString("MM/yy"),
@@ -662,7 +662,7 @@ namespace Barcode_Printer.Repositories
                                 PackageQuantity = 0,
                                 ReceivedDate = _receivedDate,
                                 DepartmentName = "",
-                                DepartmentCode = categoryTask[2],
+                                DepartmentCode = category[2],
                                 SupplierCode = supplier[0],
                                 HasPackage = false,
                                 BranchCode = GlobalVariable.Branch.Code
@@ -812,7 +812,6 @@ namespace Barcode_Printer.Repositories
                              }).ToList();
                 var collection = result.OrderBy(x => x.ProductId).Select(x => x.ProductId.Value).ToList();
                 var products = await GetSelectedProducts(collection, "00/00");
-                var prodwithqty = new Dictionary<Product, decimal>();
 
                 var withqty = (from prod in products
                               join qty in result on prod.Id equals qty.ProductId

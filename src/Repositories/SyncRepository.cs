@@ -89,7 +89,7 @@ namespace Barcode_Printer.Repositories
             {
                 return default;
             }
-            catch(Exception ex)
+            catch(Exception)
             {
                 return default;
             }
@@ -141,7 +141,7 @@ namespace Barcode_Printer.Repositories
             {
                 return default;
             }
-            catch(Exception ex)
+            catch(Exception)
             {
                 return default;
             }

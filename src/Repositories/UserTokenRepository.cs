@@ -82,10 +82,10 @@ namespace Barcode_Printer.Repositories
         /// Takes a caller-supplied identity and cancellation token. No request is made here, so the
         /// caller must call GetUserToken before using the token.
         /// </summary>
-        public UserTokenRepository(long userwid, string username, string password, CancellationToken ctx)
+        public UserTokenRepository(long userId, string username, string password, CancellationToken ctx)
         {
             init();
-            user_id = userwid;
+            user_id = userId;
             this.username = username;
             this.password = password;
             SetUserToken();
@@ -123,7 +123,7 @@ namespace Barcode_Printer.Repositories
                     this.expire_in = currentSetting.CliValDte;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
@@ -159,7 +159,7 @@ namespace Barcode_Printer.Repositories
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
             // Reached only when an exception is swallowed, so callers get null on any unexpected
@@ -270,20 +270,20 @@ namespace Barcode_Printer.Repositories
                     GrantType = GrantType.client_credentials.ToString(),
                     Refreshtoken = this.refresh_token
                 };
-                var refreshtoken = await POS_WebService.PostAsync<UserAccessTokenJson>("", refreshToken, GrantType.client_credentials, Ctx);
+                var token = await POS_WebService.PostAsync<UserAccessTokenJson>("", refreshToken, GrantType.client_credentials, Ctx);
 
-                if (refreshtoken == null || refreshtoken.token == null)
+                if (token == null || token.token == null)
                 {
                     MessageBoxHelper.ShowErrorMessage("Refresh token: No server response or invalid client credentials.");
                     return null;
                 }
 
                 int expires_in = 0;
-                int.TryParse(refreshtoken.expiresIn, out expires_in);
+                int.TryParse(token.expiresIn, out expires_in);
                 DateTime convertedExpireDate = DataConverter.DateParser(expires_in);
-                this.refresh_token = refreshtoken.refresh_token;
+                this.refresh_token = token.refresh_token;
                 this.expire_in = convertedExpireDate;
-                this.authorization = "Bearer " + refreshtoken.token;
+                this.authorization = "Bearer " + token.token;
 
                 Save();
 

@@ -118,7 +118,6 @@ namespace Barcode_Printer.WebService
                 await Task.Delay(200, ctx);
 
                 var result = await response;
-                var reason = result.ReasonPhrase;
                 if (!result.IsSuccessStatusCode)
                 {
                     var error = JObject.Parse(await result.Content.ReadAsStringAsync());
@@ -167,7 +166,7 @@ namespace Barcode_Printer.WebService
             {
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
 
@@ -190,7 +189,6 @@ namespace Barcode_Printer.WebService
                 SetDefaultHeaders(grantType);
                 Task<HttpResponseMessage> response = POS_HttpClient.httpClient.PostAsJsonAsync(Url + url, data, ctx);
                 var result = await response;
-                var reason = response.Result.ReasonPhrase;
 
                 await Task.Delay(200, ctx);
                 if (!response.Result.IsSuccessStatusCode)
@@ -224,8 +222,6 @@ namespace Barcode_Printer.WebService
             {
                 SetDefaultHeaders(grantType);
 
-                StringContent stringData = new StringContent(JsonConvert.SerializeObject(data));
-
                 HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, Url + url);
                 request.Content = new StringContent(JsonConvert.SerializeObject(data), Encoding.UTF8, "application/json");
 
@@ -252,7 +248,7 @@ namespace Barcode_Printer.WebService
                 POS_HttpClient.httpClient.CancelPendingRequests();
                 throw;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 POS_HttpClient.httpClient.CancelPendingRequests();
             }
@@ -288,10 +284,10 @@ namespace Barcode_Printer.WebService
             try
             {
                 SetDefaultHeaders(GrantType.none);
-                using (var RequestMessage = new HttpRequestMessage(new HttpMethod("PATCH"), Url + url))
+                using (var requestMessage = new HttpRequestMessage(new HttpMethod("PATCH"), Url + url))
                 {
-                    RequestMessage.Content = new StringContent(data, Encoding.UTF8, "application/json");
-                    response = await POS_HttpClient.httpClient.SendAsync(RequestMessage, ctx);
+                    requestMessage.Content = new StringContent(data, Encoding.UTF8, "application/json");
+                    response = await POS_HttpClient.httpClient.SendAsync(requestMessage, ctx);
                 }
                 if (!response.IsSuccessStatusCode)
                 {
@@ -310,11 +306,11 @@ namespace Barcode_Printer.WebService
 
                 }
             }
-            catch (OperationCanceledException err)
+            catch (OperationCanceledException)
             {
 
             }
-            catch (Exception err)
+            catch (Exception)
             {
 
             }
@@ -328,17 +324,17 @@ namespace Barcode_Printer.WebService
             try
             {
                 SetDefaultHeaders(GrantType.none);
-                using (var RequestMessage = new HttpRequestMessage(new HttpMethod("PATCH"), Url + url))
+                using (var requestMessage = new HttpRequestMessage(new HttpMethod("PATCH"), Url + url))
                 {
-                    RequestMessage.Content = data;
-                    response = await POS_HttpClient.httpClient.SendAsync(RequestMessage, ctx);
+                    requestMessage.Content = data;
+                    response = await POS_HttpClient.httpClient.SendAsync(requestMessage, ctx);
                 }
             }
-            catch (OperationCanceledException err)
+            catch (OperationCanceledException)
             {
 
             }
-            catch (Exception err)
+            catch (Exception)
             {
 
             }
@@ -346,13 +342,13 @@ namespace Barcode_Printer.WebService
 
         }
 
-        private static void SetDefaultHeaders(GrantType granType)
+        private static void SetDefaultHeaders(GrantType grantType)
         {
             try
             {
-                POS_HttpClient.SetDefaultHeaders(granType, usertoken);
+                POS_HttpClient.SetDefaultHeaders(grantType, usertoken);
 
-                if (granType == GrantType.none)
+                if (grantType == GrantType.none)
                 {
                     Url = APIAddress_Client;
                 }
@@ -361,7 +357,7 @@ namespace Barcode_Printer.WebService
                     Url = APIAddress_Token;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
