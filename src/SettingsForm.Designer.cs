@@ -779,7 +779,7 @@ namespace Barcode_Printer
             this.rbBranchSelYes.TabStop = true;
             this.rbBranchSelYes.Text = "Yes";
             this.rbBranchSelYes.UseVisualStyleBackColor = true;
-            this.rbBranchSelYes.CheckedChanged += new System.EventHandler(this.RbBranchSelYes_CheckedChanged);
+            this.rbBranchSelYes.CheckedChanged += new System.EventHandler(this.rbBranchSelYes_CheckedChanged);
             // 
             // rbBranchSelNo
             // 
@@ -852,7 +852,7 @@ namespace Barcode_Printer
             this.nudPositionX.Name = "nudPositionX";
             this.nudPositionX.Size = new System.Drawing.Size(60, 20);
             this.nudPositionX.TabIndex = 1;
-            this.nudPositionX.Enter += new System.EventHandler(this.nudPicturePositionLeft_Enter);
+            this.nudPositionX.Enter += new System.EventHandler(this.nudPositionX_Enter);
             // 
             // lblPicturePositionXGuide
             // 
@@ -888,7 +888,7 @@ namespace Barcode_Printer
             this.nudPositionY.Name = "nudPositionY";
             this.nudPositionY.Size = new System.Drawing.Size(60, 20);
             this.nudPositionY.TabIndex = 4;
-            this.nudPositionY.Enter += new System.EventHandler(this.nudPicturePositionTop_Enter);
+            this.nudPositionY.Enter += new System.EventHandler(this.nudPositionY_Enter);
             // 
             // lblPicturePositionYGuide
             // 
@@ -1506,7 +1506,7 @@ namespace Barcode_Printer
             this.cbBranchCodeAlignment.Name = "cbBranchCodeAlignment";
             this.cbBranchCodeAlignment.Size = new System.Drawing.Size(150, 21);
             this.cbBranchCodeAlignment.TabIndex = 7;
-            this.cbBranchCodeAlignment.Enter += new System.EventHandler(this.cbBranchAlignment_Enter);
+            this.cbBranchCodeAlignment.Enter += new System.EventHandler(this.cbBranchCodeAlignment_Enter);
             // 
             // lblBranchCodePositionX
             // 
@@ -1533,7 +1533,7 @@ namespace Barcode_Printer
             this.nudBranchCodePositionX.Name = "nudBranchCodePositionX";
             this.nudBranchCodePositionX.Size = new System.Drawing.Size(70, 20);
             this.nudBranchCodePositionX.TabIndex = 9;
-            this.nudBranchCodePositionX.Enter += new System.EventHandler(this.nudBranchPositionX_Enter);
+            this.nudBranchCodePositionX.Enter += new System.EventHandler(this.nudBranchCodePositionX_Enter);
             // 
             // lblBranchCodePositionY
             // 
@@ -1560,7 +1560,7 @@ namespace Barcode_Printer
             this.nudBranchCodePositionY.Name = "nudBranchCodePositionY";
             this.nudBranchCodePositionY.Size = new System.Drawing.Size(70, 20);
             this.nudBranchCodePositionY.TabIndex = 11;
-            this.nudBranchCodePositionY.Enter += new System.EventHandler(this.nudBranchPositionY_Enter);
+            this.nudBranchCodePositionY.Enter += new System.EventHandler(this.nudBranchCodePositionY_Enter);
             // 
             // chkboxBranchCodeHide
             // 
@@ -2484,7 +2484,7 @@ namespace Barcode_Printer
             this.cbOtherInformationAlignment.Name = "cbOtherInformationAlignment";
             this.cbOtherInformationAlignment.Size = new System.Drawing.Size(150, 21);
             this.cbOtherInformationAlignment.TabIndex = 7;
-            this.cbOtherInformationAlignment.Enter += new System.EventHandler(this.cbOtherInfoAlignment_Enter);
+            this.cbOtherInformationAlignment.Enter += new System.EventHandler(this.cbOtherInformationAlignment_Enter);
             // 
             // lblOtherInformationPositionX
             // 
@@ -2511,7 +2511,7 @@ namespace Barcode_Printer
             this.nudOtherInformationPositionX.Name = "nudOtherInformationPositionX";
             this.nudOtherInformationPositionX.Size = new System.Drawing.Size(70, 20);
             this.nudOtherInformationPositionX.TabIndex = 9;
-            this.nudOtherInformationPositionX.Enter += new System.EventHandler(this.nudOtherInfoPositionX_Enter);
+            this.nudOtherInformationPositionX.Enter += new System.EventHandler(this.nudOtherInformationPositionX_Enter);
             // 
             // lblOtherInformationPositionY
             // 
@@ -2538,7 +2538,7 @@ namespace Barcode_Printer
             this.nudOtherInformationPositionY.Name = "nudOtherInformationPositionY";
             this.nudOtherInformationPositionY.Size = new System.Drawing.Size(70, 20);
             this.nudOtherInformationPositionY.TabIndex = 11;
-            this.nudOtherInformationPositionY.Enter += new System.EventHandler(this.nudOtherInfoPositionY_Enter);
+            this.nudOtherInformationPositionY.Enter += new System.EventHandler(this.nudOtherInformationPositionY_Enter);
             // 
             // chkboxOtherInformationHide
             // 

@@ -14,7 +14,7 @@ namespace Barcode_Printer
     {
         #region Global Variables
 
-        private MainForm _MainForm;
+        private MainForm _mainForm;
 
         #endregion
 
@@ -272,8 +272,8 @@ namespace Barcode_Printer
         private void Apply()
         {
             ApplyChangesToDesignSettingData();
-            _MainForm.SetControlSetting();
-            _MainForm.UpdateAllPanels();
+            _mainForm.SetControlSetting();
+            _mainForm.UpdateAllPanels();
         }
 
         private void Save()
@@ -296,7 +296,7 @@ namespace Barcode_Printer
         {
             ThemeFunction.SetLogo(this);
             tcSettings.TabPages.Remove(tpDesignSetting);
-            Location = new Point(_MainForm.Location.X + 400, _MainForm.Location.Y);
+            Location = new Point(_mainForm.Location.X + 400, _mainForm.Location.Y);
             Size = new Size(530, 370);
             tcSettings.Size = new Size(500, 290);
             btnDefaultBarcodeSetting.Location = new Point(6, 220);

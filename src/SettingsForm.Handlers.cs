@@ -104,10 +104,10 @@ namespace Barcode_Printer
             using(var xmlReader = new StreamReader(path))
             {
                 xDoc = XDocument.Load(xmlReader);
-                XElement xRoot = xDoc.Element("Setting").Element("Design");
-                XElement generalXEle = xRoot.Element("General");
-                XElement barcodeXEle = xRoot.Element("Barcode");
-                XElement stickerDesignXEle = xRoot.Element("StickerDesign");
+                XElement designXEle = xDoc.Element("Setting").Element("Design");
+                XElement generalXEle = designXEle.Element("General");
+                XElement barcodeXEle = designXEle.Element("Barcode");
+                XElement stickerDesignXEle = designXEle.Element("StickerDesign");
 
                 generalXEle.Element("SupplierCodeMode").Value = cbSupplierCodeMode.SelectedIndex.ToString();
                 generalXEle.Element("DisplayName").Value = cbDisplayName.SelectedIndex.ToString();
@@ -211,7 +211,7 @@ namespace Barcode_Printer
             }
 
             InitializeComponent();
-            _MainForm = mainForm;
+            _mainForm = mainForm;
         }
 
         private void SettingsForm_KeyDown(object sender, KeyEventArgs e)
@@ -284,17 +284,17 @@ namespace Barcode_Printer
         }
 
         #region Text Box Enter Event
-        private void cbBranchAlignment_Enter(object sender, EventArgs e)
+        private void cbBranchCodeAlignment_Enter(object sender, EventArgs e)
         {
             cbBranchCodeAlignment.Select(0, cbBranchCodeAlignment.Text.Length);
         }
 
-        private void nudBranchPositionX_Enter(object sender, EventArgs e)
+        private void nudBranchCodePositionX_Enter(object sender, EventArgs e)
         {
             nudBranchCodePositionX.Select(0, nudBranchCodePositionX.Text.Length);
         }
 
-        private void nudBranchPositionY_Enter(object sender, EventArgs e)
+        private void nudBranchCodePositionY_Enter(object sender, EventArgs e)
         {
             nudBranchCodePositionY.Select(0, nudBranchCodePositionY.Text.Length);
         }
@@ -344,17 +344,17 @@ namespace Barcode_Printer
             nudBarcodeSizeY.Select(0, nudBarcodeSizeY.Text.Length);
         }
 
-        private void cbOtherInfoAlignment_Enter(object sender, EventArgs e)
+        private void cbOtherInformationAlignment_Enter(object sender, EventArgs e)
         {
             cbOtherInformationAlignment.Select(0, cbOtherInformationAlignment.Text.Length);
         }
 
-        private void nudOtherInfoPositionX_Enter(object sender, EventArgs e)
+        private void nudOtherInformationPositionX_Enter(object sender, EventArgs e)
         {
             nudOtherInformationPositionX.Select(0, nudOtherInformationPositionX.Text.Length);
         }
 
-        private void nudOtherInfoPositionY_Enter(object sender, EventArgs e)
+        private void nudOtherInformationPositionY_Enter(object sender, EventArgs e)
         {
             nudOtherInformationPositionY.Select(0, nudOtherInformationPositionY.Text.Length);
         }
@@ -374,12 +374,12 @@ namespace Barcode_Printer
             nudProductNamePositionY.Select(0, nudProductNamePositionY.Text.Length);
         }
 
-        private void nudPicturePositionLeft_Enter(object sender, EventArgs e)
+        private void nudPositionX_Enter(object sender, EventArgs e)
         {
             nudPositionX.Select(0, nudPositionX.Text.Length);
         }
 
-        private void nudPicturePositionTop_Enter(object sender, EventArgs e)
+        private void nudPositionY_Enter(object sender, EventArgs e)
         {
             nudPositionY.Select(0, nudPositionY.Text.Length);
         }
@@ -478,7 +478,7 @@ namespace Barcode_Printer
             cbPrintedPrice.Text = GlobalVariable.Settings.DesignSettings.PrintedPrice.GetDescription();
         }
 
-        private void RbBranchSelYes_CheckedChanged(object sender, EventArgs e)
+        private void rbBranchSelYes_CheckedChanged(object sender, EventArgs e)
         {
             MessageBox.Show("Changing this setting will require the program to restart.", "Branch selection setting", MessageBoxButtons.OK);
         }
