@@ -28,7 +28,7 @@ namespace Barcode_Printer
             this.dgvcDrNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvcOrderDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvcDateCreated = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dgvcImportWiD = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgvcImportWid = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnCancel = new System.Windows.Forms.Button();
             this.lblImportSearch = new System.Windows.Forms.Label();
             this.cbImportSource = new System.Windows.Forms.ComboBox();
@@ -88,7 +88,7 @@ namespace Barcode_Printer
             this.dgvcDrNo,
             this.dgvcOrderDate,
             this.dgvcDateCreated,
-            this.dgvcImportWiD});
+            this.dgvcImportWid});
             this.dgvImport.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.dgvImport.GridColor = System.Drawing.Color.WhiteSmoke;
             this.dgvImport.Location = new System.Drawing.Point(9, 80);
@@ -151,17 +151,17 @@ namespace Barcode_Printer
             this.dgvcDateCreated.ReadOnly = true;
             this.dgvcDateCreated.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             // 
-            // dgvcImportWiD
+            // dgvcImportWid
             // 
-            this.dgvcImportWiD.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-            this.dgvcImportWiD.DataPropertyName = "ImportWid";
-            this.dgvcImportWiD.FillWeight = 1F;
-            this.dgvcImportWiD.HeaderText = "hidden_ImportWid";
-            this.dgvcImportWiD.Name = "dgvcImportWiD";
-            this.dgvcImportWiD.ReadOnly = true;
-            this.dgvcImportWiD.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvcImportWiD.Visible = false;
-            this.dgvcImportWiD.Width = 5;
+            this.dgvcImportWid.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            this.dgvcImportWid.DataPropertyName = "ImportWid";
+            this.dgvcImportWid.FillWeight = 1F;
+            this.dgvcImportWid.HeaderText = "hidden_ImportWid";
+            this.dgvcImportWid.Name = "dgvcImportWid";
+            this.dgvcImportWid.ReadOnly = true;
+            this.dgvcImportWid.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.dgvcImportWid.Visible = false;
+            this.dgvcImportWid.Width = 5;
             // 
             // btnCancel
             // 
@@ -195,7 +195,7 @@ namespace Barcode_Printer
             this.cbImportSource.Name = "cbImportSource";
             this.cbImportSource.Size = new System.Drawing.Size(274, 28);
             this.cbImportSource.TabIndex = 104;
-            this.cbImportSource.SelectedIndexChanged += new System.EventHandler(this.cbImportSourceBy_SelectedIndexChanged);
+            this.cbImportSource.SelectedIndexChanged += new System.EventHandler(this.cbImportSource_SelectedIndexChanged);
             // 
             // backgroundWorker1
             // 
@@ -263,7 +263,7 @@ namespace Barcode_Printer
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvcDrNo;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvcOrderDate;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvcDateCreated;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dgvcImportWiD;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvcImportWid;
         private System.ComponentModel.BackgroundWorker backgroundWorker1;
         private System.Windows.Forms.Timer keyDownTimer;
         private System.Windows.Forms.PictureBox picLoading;

@@ -19,7 +19,7 @@ namespace Barcode_Printer
         public Product Product;
         private Dictionary<Product, decimal> TransactionProducts;
         private Dictionary<long, decimal> ProductQty;
-        private Barcode_Printer.Models.Program.Purchase.PurchaseInboundJson _purchase;
+        private PurchaseInboundJson _purchase;
         private SynchronizationContext context;
         private ImportRepository repo;
         private String searchtxt;
@@ -135,7 +135,7 @@ namespace Barcode_Printer
             string sql = "", from = "", selectedId = " ";
 
             if (dgvImport.SelectedRows.Count > 0)
-                selectedId = dgvImport.SelectedRows[0].Cells["dgvcImportWiD"].Value.ToString();
+                selectedId = dgvImport.SelectedRows[0].Cells["dgvcImportWid"].Value.ToString();
             else if (dgvImport.SelectedRows.Count == 0)
                 selectedId = txtImportSearch.Text;
 
@@ -160,11 +160,11 @@ namespace Barcode_Printer
             DataTable dtGetSelectedItem = MySqlFunction.GetDataTable(sql);
             for (int i = 0; i < dtGetSelectedItem.Rows.Count; i++)
             {
-                int Qty = Convert.ToInt32(dtGetSelectedItem.Rows[i]["tquantity"]);
+                int quantity = Convert.ToInt32(dtGetSelectedItem.Rows[i]["tquantity"]);
                 long.TryParse(dtGetSelectedItem.Rows[i]["productid"].ToString(), out long productId);
 
                 Product = await ProductController.GetData(productId);
-                Product.PrintCount = Qty;
+                Product.PrintCount = quantity;
 
                 BarcodeList.Add(Product);
             }
@@ -241,7 +241,7 @@ namespace Barcode_Printer
         }
 
 
-        private void cbImportSourceBy_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbImportSource_SelectedIndexChanged(object sender, EventArgs e)
         {
             txtImportSearch.Focus();
             selectedSrc = cbImportSource.SelectedIndex;
@@ -289,7 +289,7 @@ namespace Barcode_Printer
         #region WEBAPI PRICE STICKER
         private async Task<bool> RequestTransactionInfo(int selectedSource)
         {
-            List<IModel> Transaction = new List<IModel>();
+            List<IModel> transactions = new List<IModel>();
             repo = new ImportRepository((ImportRepository.ImportTransactionType)selectedSource);
 
             try
@@ -308,7 +308,7 @@ namespace Barcode_Printer
                     {
                         case 0: // Purchase Order
                             dateCreated = data["values"]["created_at"].ToString();
-                            Transaction.Add(new PurchaseOrderModel
+                            transactions.Add(new PurchaseOrderModel
                             {
                                 SheetNo = sheetNo,
                                 DRNo = drNo,
@@ -318,7 +318,7 @@ namespace Barcode_Printer
                         case 1: // Purchase Receipt
                             drNo = data["values"]["dr_no"].ToString();
                             dateCreated = data["values"]["created_at"]["date"].ToString();
-                            Transaction.Add(new PurchaseReceiptModel
+                            transactions.Add(new PurchaseReceiptModel
                             {
                                 SheetNo = sheetNo,
                                 DRNo = drNo,
@@ -328,7 +328,7 @@ namespace Barcode_Printer
                         case 2: // Stock Delivery Inbound
                         case 3: // Stock Delivery Outbound
                             dateCreated = data["values"]["created_at"].ToString();
-                            Transaction.Add(new StockDeliveryModel
+                            transactions.Add(new StockDeliveryModel
                             {
                                 SheetNo = sheetNo,
                                 DRNo = drNo,
@@ -337,9 +337,9 @@ namespace Barcode_Printer
                             break;
                     }
                     if (context == null)
-                        UpdateUI(Transaction);
+                        UpdateUI(transactions);
                     else
-                        context.Send(UpdateUI, Transaction);
+                        context.Send(UpdateUI, transactions);
 
                     return true;
                 }
@@ -398,17 +398,17 @@ namespace Barcode_Printer
 
                 foreach (KeyValuePair<Product, decimal> product in TransactionProducts)
                 {
-                    int printCount = System.Convert.ToInt32(product.Value);
-                    long ProductId = product.Key.Id;
+                    int printCount = Convert.ToInt32(product.Value);
+                    long productId = product.Key.Id;
 
                     //find product if exists in the list
-                    Product searchProduct = BarcodeList.FirstOrDefault(x => x.Id == ProductId);
-                    int searchindex = BarcodeList.IndexOf(searchProduct);
+                    Product searchProduct = BarcodeList.FirstOrDefault(x => x.Id == productId);
+                    int searchIndex = BarcodeList.IndexOf(searchProduct);
 
                     //update print count if product exists
-                    if (searchindex >= 0)
+                    if (searchIndex >= 0)
                     {
-                        BarcodeList[searchindex].PrintCount = BarcodeList[searchindex].PrintCount + printCount;
+                        BarcodeList[searchIndex].PrintCount = BarcodeList[searchIndex].PrintCount + printCount;
                     }
                     else
                     {
@@ -445,10 +445,7 @@ namespace Barcode_Printer
                 if (!backgroundWorker1.IsBusy)
                 {
                     picLoading.Visible = true;
-                    if (GlobalVariable.Settings.DesignSettings.UseWebApi)
-                        backgroundWorker1.RunWorkerAsync();
-                    else
-                        backgroundWorker1.RunWorkerAsync();
+                    backgroundWorker1.RunWorkerAsync();
                 }
             }
         }
