@@ -189,11 +189,11 @@ namespace Barcode_Printer
                 if ( prop.PropertyType != typeof(DesignSettings) ) {
                     var val = prop.GetValue( this, null );
 
-                    var nuType = prop.PropertyType;
+                    var propertyType = prop.PropertyType;
 
-                    var propertyName = getAttribute( prop.Name.ToString() );
+                    var propertyName = getAttribute( prop.Name );
 
-                    if ( nuType == typeof(string) ) {
+                    if ( propertyType == typeof(string) ) {
                         string newVal;
 
                         newVal = val == null ? "0" : val.ToString();
@@ -206,9 +206,7 @@ namespace Barcode_Printer
 
                         prop.SetValue( this, newVal, null );
                     }
-                    else if ( nuType == typeof(bool) ) {
-                        var boolVal = false;
-
+                    else if ( propertyType == typeof(bool) ) {
                         string newVal;
 
                         if ( val.ToString() == "1" || val.ToString() == "true" || val.Equals( true ) )
@@ -217,11 +215,11 @@ namespace Barcode_Printer
                         else
                             newVal = "0";
 
-                        boolVal = getElement( propertyName, newVal, i ) == "1";
+                        var boolVal = getElement( propertyName, newVal, i ) == "1";
 
                         prop.SetValue( this, boolVal, null );
                     }
-                    else if ( nuType.IsEnum ) {
+                    else if ( propertyType.IsEnum ) {
                         var newVal = ((int)val).ToString();
 
                         decimal convertedVal;
@@ -234,15 +232,15 @@ namespace Barcode_Printer
                         decimal convertedVal;
                         decimal.TryParse( getElement( propertyName, newVal, i ), out convertedVal );
 
-                        if ( nuType == typeof(decimal) ) prop.SetValue( this, convertedVal, null );
+                        if ( propertyType == typeof(decimal) ) prop.SetValue( this, convertedVal, null );
 
-                        else if ( nuType == typeof(int) ) prop.SetValue( this, (int)convertedVal, null );
+                        else if ( propertyType == typeof(int) ) prop.SetValue( this, (int)convertedVal, null );
 
-                        else if ( nuType == typeof(double) ) prop.SetValue( this, (double)convertedVal, null );
+                        else if ( propertyType == typeof(double) ) prop.SetValue( this, (double)convertedVal, null );
 
-                        else if ( nuType == typeof(long) ) prop.SetValue( this, (long)convertedVal, null );
+                        else if ( propertyType == typeof(long) ) prop.SetValue( this, (long)convertedVal, null );
 
-                        else if ( nuType == typeof(float) ) prop.SetValue( this, (float)convertedVal, null );
+                        else if ( propertyType == typeof(float) ) prop.SetValue( this, (float)convertedVal, null );
 
                         else
                             throw new Exception();
@@ -275,18 +273,18 @@ namespace Barcode_Printer
             using ( var stream = new System.IO.StreamReader( GlobalVariable.SettingsXmlPath ) ) {
                 var xmlDoc = XDocument.Load( stream );
 
-                var DesignSettingElements = xmlDoc.Element( "Setting" ).Element( "Design" );
+                var designSettingElements = xmlDoc.Element( "Setting" ).Element( "Design" );
 
                 XElement sectionElement;
 
-                if ( propertyLine <= 16 ) sectionElement = DesignSettingElements.Element( "General" );
+                if ( propertyLine <= 16 ) sectionElement = designSettingElements.Element( "General" );
 
-                else if ( propertyLine > 16 && propertyLine <= 29 ) sectionElement = DesignSettingElements.Element( "Barcode" );
+                else if ( propertyLine > 16 && propertyLine <= 29 ) sectionElement = designSettingElements.Element( "Barcode" );
 
-                else sectionElement = DesignSettingElements.Element( "StickerDesign" );
+                else sectionElement = designSettingElements.Element( "StickerDesign" );
 
                 if ( sectionElement.Element( attributeName ) != null ) {
-                    value = sectionElement.Element( attributeName ).Value.ToString();
+                    value = sectionElement.Element( attributeName ).Value;
                 }
                 else {
                     sectionElement.SetElementValue( attributeName, defaultValue );

@@ -13,8 +13,7 @@ namespace Barcode_Printer
     {
         public static void WriteJsonFile(object _object, string _filePath)
         {
-            var formatting = Newtonsoft.Json.Formatting.Indented;
-            var json = JsonConvert.SerializeObject(_object, formatting);
+            var json = JsonConvert.SerializeObject(_object, Formatting.Indented);
 
             // The first pass makes sure the folder and the file exist. Exceptions in either pass
             // are caught, so the method never throws after serialising; a failed write is logged.
@@ -30,7 +29,7 @@ namespace Barcode_Printer
                 sw.Close();
                 fs.Close();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
 
@@ -62,7 +61,7 @@ namespace Barcode_Printer
 
                 try
                 {
-                    var resultObject = Newtonsoft.Json.Linq.JObject.Parse(json);
+                    Newtonsoft.Json.Linq.JObject.Parse(json);
                 }
                 catch
                 {
@@ -80,7 +79,6 @@ namespace Barcode_Printer
         /// </summary>
         public static SyncSetting GetSyncSetting(string _filePath)
         {
-            var setting = new SyncSetting();
             if (File.Exists(_filePath))
             {
                 var json = File.ReadAllText(_filePath);

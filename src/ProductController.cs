@@ -22,7 +22,7 @@ namespace Barcode_Printer
         /// </summary>
         public static Product GetDefaultData()
         {
-            var product = new Product()
+            return new Product()
             {
                 Id = 0,
                 SystemBarcode = "123456789012",
@@ -56,8 +56,6 @@ namespace Barcode_Printer
                 HasPackage = false,
                 IsPackageActivated = false
             };
-
-            return product;
         }
 
         /// <summary>
@@ -68,7 +66,6 @@ namespace Barcode_Printer
         {
             if (GlobalVariable.Settings.DesignSettings.UseWebApi)
             {
-                var resultObject = new Product();
                 var pr = new ProductsRepository();
                 return await pr.GetProductById(id.ToString());
             }
@@ -77,7 +74,7 @@ namespace Barcode_Printer
 
                 // The current branch's Id selects the branch prices, receipts, promotions and
                 // discounts in every query below.
-                long B = GlobalVariable.Branch.Id;
+                long branchId = GlobalVariable.Branch.Id;
                 // Converting to long first means only a number is spliced into the SQL text below,
                 // and a non-numeric id throws here.
                 resultObject.Id = Convert.ToInt64(id);
@@ -88,7 +85,7 @@ namespace Barcode_Printer
                 // while category codes are only left-padded to 5. Subqueries O and Z each take
                 // this product's latest receipt at this branch, and the supplier mode code uses
                 // that receipt's supplier before the product's own supplier.
-                DataTable DT = MySqlFunction.GetDataTable(@"SELECT
+                DataTable productTable = MySqlFunction.GetDataTable(@"SELECT
                     P.`wid` AS 'Id',
                     SUBSTRING(P.`barcode`,1, 18) AS 'barcode',
                     P.`clientbarcode` AS 'clientbarcode', 
@@ -120,7 +117,7 @@ namespace Barcode_Printer
                     `branch` AS B,
                     `product` AS P
                 LEFT JOIN `branchprice` AS BP ON BP.`productid` = P.`wid`
-                     AND BP.`branchid` = " + B.ToString() + @"
+                     AND BP.`branchid` = " + branchId.ToString() + @"
                 LEFT JOIN
                 (
                     SELECT D.`productid`, H.`receivedate` AS 'lastdate',
@@ -128,7 +125,7 @@ namespace Barcode_Printer
                     FROM `purchasereceivedetail` AS D, `purchasereceivehead` AS H
                     LEFT JOIN `supplier` AS S ON S.`wid` = H.`supplierid`
                     WHERE H.`wid` = D.`headid` AND H.`show` = 1 AND H.`status` = 1
-                        AND H.`branchid` = " + B.ToString() + @"
+                        AND H.`branchid` = " + branchId.ToString() + @"
                         AND D.`productid` = " + resultObject.Id.ToString() + @"
                     ORDER BY H.`receivedate` DESC
                     LIMIT 1
@@ -140,7 +137,7 @@ namespace Barcode_Printer
                     FROM `purchasereceivedetail` AS D, `purchasereceivehead` AS H
                     LEFT JOIN `supplier` AS S ON S.`wid` = H.`supplierid`
                     WHERE H.`wid` = D.`headid` AND H.`show` = 1 AND H.`status` = 1
-                        AND H.`branchid` = " + B.ToString() + @"
+                        AND H.`branchid` = " + branchId.ToString() + @"
                         AND D.`productid` = " + resultObject.Id.ToString() + @"
                     ORDER BY H.`receivedate` DESC
                     LIMIT 1
@@ -151,14 +148,14 @@ namespace Barcode_Printer
                 WHERE
                     P.`show` = 1
                     AND P.`status` = 1 
-                    AND B.`wid` = " + B.ToString() + @"
+                    AND B.`wid` = " + branchId.ToString() + @"
                     AND P.`wid` = " + resultObject.Id.ToString());
 
                 // When no row matches (show or status not 1, or no such product), only Id is set
                 // and every other field keeps its default.
-                if (DT.Rows.Count > 0)
+                if (productTable.Rows.Count > 0)
                 {
-                    DataRow row = DT.Rows[0];
+                    DataRow row = productTable.Rows[0];
                     // Row values are read by the aliases in the SELECT, and a NULL column becomes
                     // an empty string through ToString.
                     resultObject.SystemBarcode = row["barcode"].ToString();
@@ -190,7 +187,7 @@ namespace Barcode_Printer
                     resultObject.SupplierCode = row["suppliercode"].ToString();
                     resultObject.SupplierModeCode = row["suppliermodecode"].ToString();
                     // Only the text "1" counts as a package, and any other value gives false.
-                    resultObject.HasPackage = (row["ispackage"].ToString() == "1" ? true : false);
+                    resultObject.HasPackage = (row["ispackage"].ToString() == "1");
 
                     // Both values go through ToString and are parsed back with the current
                     // culture. receivewholedate is never null because the query falls back to
@@ -204,13 +201,13 @@ namespace Barcode_Printer
 
                     // Among this branch's shown promotions with qty of at least 1, the one with
                     // the smallest qty wins: tiers of 3 and 6 give the 3-unit price.
-                    DataTable Table = MySqlFunction.GetDataTable(
+                    DataTable promotionTable = MySqlFunction.GetDataTable(
                         @"SELECT 
                                         TRUNCATE(`qty`, 2) AS 'qty', 
                                         TRUNCATE(`price`, 2) AS 'price' 
                                     FROM `promoqty`
                                     WHERE `productid` = " + resultObject.Id.ToString() + @"
-	                                    AND `forbranchid` = " + B.ToString() + @"
+	                                    AND `forbranchid` = " + branchId.ToString() + @"
 	                                    AND `show` = 1
 	                                    AND `qty` >= 1
                                     ORDER BY `qty`
@@ -218,19 +215,19 @@ namespace Barcode_Printer
 
                     // Without a promotion row, PromotionPrice and PromotionQuantity keep their
                     // defaults.
-                    if (Table.Rows.Count > 0)
+                    if (promotionTable.Rows.Count > 0)
                     {
-                        resultObject.PromotionPrice = Convert.ToDecimal(Table.Rows[0]["price"]);
+                        resultObject.PromotionPrice = Convert.ToDecimal(promotionTable.Rows[0]["price"]);
                         // Convert.ToInt32 rounds a fractional quantity to the nearest whole
                         // number, with ties going to the even number: 2.50 becomes 2 and 3.50
                         // becomes 4.
-                        resultObject.PromotionQuantity = Convert.ToInt32(Table.Rows[0]["qty"]);
+                        resultObject.PromotionQuantity = Convert.ToInt32(promotionTable.Rows[0]["qty"]);
                     }
 
                     // BETWEEN includes both ends, so a discount is active on its datefrom and
                     // dateto days too. With several matching rows, LIMIT 1 without ORDER BY takes
                     // any one of them.
-                    DataTable DiscountTable = MySqlFunction.GetDataTable(
+                    DataTable discountTable = MySqlFunction.GetDataTable(
                             @"SELECT 
                                             TRUNCATE(`oprice`, 2) AS 'oprice',
                                             TRUNCATE(`discount`, 2) AS 'discount',
@@ -238,20 +235,20 @@ namespace Barcode_Printer
                                         FROM
                                             `productdiscount`
                                         WHERE 
-                                            `tobranchid` = " + B.ToString() + @"
+                                            `tobranchid` = " + branchId.ToString() + @"
                                             AND `show` = 1 
                                             AND CURDATE() BETWEEN `datefrom` AND `dateto` 
                                             AND `productid` = " + resultObject.Id.ToString() + @"
                                         LIMIT 1");
 
-                    if (DiscountTable.Rows.Count > 0)
+                    if (discountTable.Rows.Count > 0)
                     {
                         // OnDiscount is only ever set to true here; without a current discount row
                         // it keeps its default.
                         resultObject.OnDiscount = true;
-                        resultObject.OriginalPrice = Convert.ToDecimal(DiscountTable.Rows[0]["oprice"]);
-                        resultObject.ProductDiscount = Convert.ToDecimal(DiscountTable.Rows[0]["discount"]);
-                        resultObject.ProductDiscountAdjust = Convert.ToDecimal(DiscountTable.Rows[0]["adjust"]);
+                        resultObject.OriginalPrice = Convert.ToDecimal(discountTable.Rows[0]["oprice"]);
+                        resultObject.ProductDiscount = Convert.ToDecimal(discountTable.Rows[0]["discount"]);
+                        resultObject.ProductDiscountAdjust = Convert.ToDecimal(discountTable.Rows[0]["adjust"]);
                     }
                 }
 

@@ -35,7 +35,6 @@ namespace Barcode_Printer
             }
 
             var resultList = productList.ToList().Select(i => i.Value).ToList();
-            APICmdHelper.barcode_printer.Replace("{1}", "");
             if (resultList.Count > 0)
             {
                 Task.Run(async () =>

@@ -48,12 +48,6 @@ namespace Barcode_Printer
 
 
                 //Design
-                var DesignElement = SettingElement.Element( "Design" );
-
-                var GeneralElement   = DesignElement.Element( "General" );
-                var BarcodeElement   = DesignElement.Element( "Barcode" );
-                var StickerElement   = DesignElement.Element( "StickerDesign" );
-
                 designSettings = GlobalVariable.Settings.DesignSettings.Load();
                 settings = new Settings( connectionSettings, designSettings );
             }

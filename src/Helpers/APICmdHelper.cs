@@ -94,19 +94,16 @@ namespace Barcode_Printer.Helpers
                 if (page == null)
                     return null;
                 List<string> links = new List<string>();
-                int size = page.total;
                 int pageSize = page.per_page; //Per Page
                 int pageCtr = 1;
-                string l = "";
                 for (var i = 0; i < page.total_pages; i++)
                 {
-                    l = String.Format(url, pageSize, pageCtr);
-                    links.Add(l);
+                    links.Add(String.Format(url, pageSize, pageCtr));
                     pageCtr++;
                 }
                 return links;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }

@@ -36,7 +36,6 @@ namespace Barcode_Printer.Helpers
         public static DateTime DateParser(int dateSerial)
         {
             DateTime dtDateTime = DateTime.Now;
-            int totalHours = dateSerial / 3600;
             dtDateTime = dtDateTime.AddSeconds(dateSerial);
             return dtDateTime;
         }
