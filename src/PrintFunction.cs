@@ -1789,8 +1789,8 @@ namespace Barcode_Printer
             Font categoryCodeFont = new Font(categoryCodeFontName, categoryCodeFontSize, FontStyle.Bold);
             Font priceFont = new Font("Tahoma", 7f, FontStyle.Bold);
             Font productNameFont = new Font(productNameFontName, 9.5f, FontStyle.Bold);
-            Font priceFontBig1CAR = new Font("Tahoma", 30, FontStyle.Bold);
-            Font toDateFontHundlerBig = new Font("Tahoma", 5.5f, FontStyle.Bold);
+            Font priceDisplayFont = new Font("Tahoma", 30, FontStyle.Bold);
+            Font smallLabelFont = new Font("Tahoma", 5.5f, FontStyle.Bold);
             Font currencyFont = new Font("Tahoma", 35, FontStyle.Bold);
             Font barcodeFont = new Font("Microsoft Sans Serif", 5.5f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
             Font otherInformationFont = new Font(otherInfoFontName, 5.5f, FontStyle.Bold);
@@ -1888,7 +1888,7 @@ namespace Barcode_Printer
                     }
 
                     Rectangle priceDisplayRectangle = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX + 40, defaultPositionY + 55, defaultWidth - 50, 50);
-                    GraphicsHelper.DrawString(graphics, GlobalVariable.Settings.DesignSettings.PrintedPrice == PriceType.WholesaleRetailPrice ? sellingPrice : priceDisplay, priceFontBig1CAR, priceDisplayRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.CenterMiddleStringFormat);
+                    GraphicsHelper.DrawString(graphics, GlobalVariable.Settings.DesignSettings.PrintedPrice == PriceType.WholesaleRetailPrice ? sellingPrice : priceDisplay, priceDisplayFont, priceDisplayRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.CenterMiddleStringFormat);
 
                     if (GlobalVariable.Settings.DesignSettings.PrintedPrice != PriceType.WholesaleRetailPrice)
                     {
@@ -1918,7 +1918,7 @@ namespace Barcode_Printer
                         }
 
                         Rectangle productCodeLabel = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX + 246, productNamePositionY + defaultPositionY + 55, defaultWidth / 2 - 30, 20);
-                        GraphicsHelper.DrawString(graphics, productDate, toDateFontHundlerBig, productCodeLabel, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
+                        GraphicsHelper.DrawString(graphics, productDate, smallLabelFont, productCodeLabel, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
                     }
                     else if (GlobalVariable.Settings.DesignSettings.PrintedPrice == PriceType.WholesaleRetailPrice)
                     {
@@ -1926,7 +1926,7 @@ namespace Barcode_Printer
                         GraphicsHelper.DrawString(graphics, productName, productNameFont, newProductNameLabel, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
 
                         Rectangle wholesalePriceLabel = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX + 70, productNamePositionY + defaultPositionY + 48, defaultWidth / 2, 20);
-                        GraphicsHelper.DrawString(graphics, "WHOLESALE PRICE PER PIECE:", toDateFontHundlerBig, wholesalePriceLabel, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
+                        GraphicsHelper.DrawString(graphics, "WHOLESALE PRICE PER PIECE:", smallLabelFont, wholesalePriceLabel, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
 
                         if (setting.PrintCurrency)
                         {
@@ -1936,7 +1936,7 @@ namespace Barcode_Printer
 
 
                         Rectangle packingDateRectangle = new Rectangle(defaultWidth * i + productNamePositionX + defaultPositionX+5, productNamePositionY + defaultPositionY + 55, defaultWidth/2-30, 20);
-                        GraphicsHelper.DrawString(graphics, productDate, toDateFontHundlerBig, packingDateRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
+                        GraphicsHelper.DrawString(graphics, productDate, smallLabelFont, packingDateRectangle, GraphicsHelper.BlackBrush, GraphicsHelper.LeftMiddleStringFormat);
                     }
 
                 }

@@ -37,7 +37,7 @@ namespace Barcode_Printer.Repositories
             _branchReceivedDateDictionary = new Dictionary<string, Dictionary<long, string>>();
         }
 
-        public async Task<DataTable> SearchProduct(string critera, Enums.SearchEnumcs searchBy,int barcodeType)
+        public async Task<DataTable> SearchProduct(string criteria, Enums.SearchEnumcs searchBy,int barcodeType)
         {
             try
             {
@@ -47,23 +47,23 @@ namespace Barcode_Printer.Repositories
                 switch (searchBy)
                 {
                     case Enums.SearchEnumcs.ProductName:
-                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "name=" + critera, GlobalVariable.ItemsPerPage);
+                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "name=" + criteria, GlobalVariable.ItemsPerPage);
                         break;
                     
                     case Enums.SearchEnumcs.Description:
-                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "description=" + critera, GlobalVariable.ItemsPerPage);
+                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "description=" + criteria, GlobalVariable.ItemsPerPage);
                         break;
                     case Enums.SearchEnumcs.ChineseName:
-                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "chinese_name=" + critera, GlobalVariable.ItemsPerPage);
+                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "chinese_name=" + criteria, GlobalVariable.ItemsPerPage);
                         break;
                     case Enums.SearchEnumcs.StockNo:
-                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "stock_no=" + critera, GlobalVariable.ItemsPerPage);
+                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "stock_no=" + criteria, GlobalVariable.ItemsPerPage);
                         break;
                     case Enums.SearchEnumcs.Barcode:
-                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "barcode=" + critera, GlobalVariable.ItemsPerPage);
+                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "barcode=" + criteria, GlobalVariable.ItemsPerPage);
                         break;
                     case Enums.SearchEnumcs.ClientBarcode:
-                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "barcode=" + critera, GlobalVariable.ItemsPerPage);
+                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "barcode=" + criteria, GlobalVariable.ItemsPerPage);
                         break;
                     default:
                         break;
@@ -250,7 +250,7 @@ namespace Barcode_Printer.Repositories
             return null;
         }
        
-        public async Task<List<Product>> GetProducts(string critera, Enums.SearchEnumcs searchBy,int barcodeType)
+        public async Task<List<Product>> GetProducts(string criteria, Enums.SearchEnumcs searchBy,int barcodeType)
         {
             try
             {
@@ -260,23 +260,23 @@ namespace Barcode_Printer.Repositories
                 switch (searchBy)
                 {
                     case Enums.SearchEnumcs.ProductName:
-                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "name=" + critera, GlobalVariable.ItemsPerPage);
+                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "name=" + criteria, GlobalVariable.ItemsPerPage);
                         break;
 
                     case Enums.SearchEnumcs.Description:
-                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "description=" + critera, GlobalVariable.ItemsPerPage);
+                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "description=" + criteria, GlobalVariable.ItemsPerPage);
                         break;
                     case Enums.SearchEnumcs.ChineseName:
-                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "chinese_name=" + critera, GlobalVariable.ItemsPerPage);
+                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "chinese_name=" + criteria, GlobalVariable.ItemsPerPage);
                         break;
                     case Enums.SearchEnumcs.StockNo:
-                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "stock_no=" + critera, GlobalVariable.ItemsPerPage);
+                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "stock_no=" + criteria, GlobalVariable.ItemsPerPage);
                         break;
                     case Enums.SearchEnumcs.Barcode:
-                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "barcode=" + critera, GlobalVariable.ItemsPerPage);
+                        query_string = String.Format(Helpers.APICmdHelper.barcode_printer, "barcode=" + criteria, GlobalVariable.ItemsPerPage);
                         break;
                     case Enums.SearchEnumcs.ClientBarcode:
-                        query_string = String.Format(Helpers.APICmdHelper.product_search_barcodes, critera);
+                        query_string = String.Format(Helpers.APICmdHelper.product_search_barcodes, criteria);
 
                         break;
                     default:
