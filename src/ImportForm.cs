@@ -9,7 +9,6 @@ using Barcode_Printer.Helpers;
 using Barcode_Printer.Repositories;
 using Newtonsoft.Json.Linq;
 using System.Text.RegularExpressions;
-using Barcode_Printer.Models.Program.Purchase;
 
 namespace Barcode_Printer
 {
@@ -18,8 +17,6 @@ namespace Barcode_Printer
         public List<Product> BarcodeList;
         public Product Product;
         private Dictionary<Product, decimal> TransactionProducts;
-        private Dictionary<long, decimal> ProductQty;
-        private PurchaseInboundJson _purchase;
         private SynchronizationContext context;
         private ImportRepository repo;
         private String searchtxt;

@@ -569,12 +569,10 @@ namespace Barcode_Printer
             int defaultHeight = 138;
             //
             int _barcodey = 2;
-            int _otherinfoy = 57;
             //
             int _namex = 3;
             int _namey = 66;
             //
-            int _secondpricey = 80;
             int _pricey = 73;
 
 
@@ -671,7 +669,7 @@ namespace Barcode_Printer
                 {
                     Product item = products[_AllProducts[_CurrentProductIndex + i]];
 
-                    string branchCode, categoryCode, barcodeDisplay, priceDisplay, promoPriceDisplay, promoStickerDisplay, quantityDisplay, otherInformationDisplay;
+                    string branchCode, categoryCode, barcodeDisplay, priceDisplay, promoPriceDisplay, quantityDisplay, otherInformationDisplay;
                     branchCode = item.BranchCode;
                     categoryCode = item.CategoryCode;
                     var categoryName = item.CategoryName;
@@ -679,7 +677,6 @@ namespace Barcode_Printer
 
                     priceDisplay = item.CurrentSellingPrice.ToString("N2");
                     promoPriceDisplay = item.CurrentPromotionPrice.ToString("N2");
-                    promoStickerDisplay = "RP";
                     quantityDisplay = setting.WholesalePriceLabel ? "WSP" : (item.PromotionQuantity.ToString() + " UP");
                     otherInformationDisplay = item.GetDisplayOtherInformation;
 
@@ -785,12 +782,7 @@ namespace Barcode_Printer
             int defaultHeight = 139;
             //
             int _barcodey = 2;
-            int _otherinfoy = 57;
             //
-            int _namex = 3;
-            int _namey = 66;
-            //
-            int _secondpricey = 80;
             int _pricey = 73;
 
 
@@ -1123,15 +1115,12 @@ namespace Barcode_Printer
             DesignSettings setting = GlobalVariable.Settings.DesignSettings;
 
             int defaultWidth = 300;
-            int defaultHeight = 139;
             //
             int _barcodey = 2;
-            int _otherinfoy = 57;
             //
             int _namex = 3;
             int _namey = 66;
             //
-            int _secondpricey = 80;
             int _pricey = 73;
 
 
@@ -1362,12 +1351,10 @@ namespace Barcode_Printer
             int defaultHeight = 78;
             //
             int _barcodey = 2;
-            int _otherinfoy = 57;
             //
             int _namex = 3;
             int _namey = 66;
             //
-            int _secondpricey = 80;
             int _pricey = 73;
 
 
@@ -1453,14 +1440,6 @@ namespace Barcode_Printer
                 if (_AllProducts[_CurrentProductIndex + i] >= 0)
                 {
                     Product item = products[_AllProducts[_CurrentProductIndex + i]];
-
-                    string priceType = "LP";
-                    if (GlobalVariable.Settings.DesignSettings.PrintedPrice == PriceType.WholePrice)
-                    {
-                    }
-                    else if (GlobalVariable.Settings.DesignSettings.PrintedPrice == PriceType.PurchasePrice)
-                    {
-                    }
 
                     string branchCode, barcodeDisplay, priceDisplay, sellingPrice, promoPriceDisplay, quantityDisplay, otherInformationDisplay, productName, department, categoryName, productDate;
                     branchCode = item.BranchCode;

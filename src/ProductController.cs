@@ -14,8 +14,6 @@ namespace Barcode_Printer
 {
     public static class ProductController
     {
-        static ProductsRepository repo;
-
         /// <summary>
         /// Every value is a constant except BranchCode, so GlobalVariable.Branch must be set before
         /// this is called.

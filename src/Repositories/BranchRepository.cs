@@ -13,7 +13,6 @@ namespace Barcode_Printer.Repositories
     public class BranchRepository : SyncRepository
     {
         private CancellationToken Ctx;
-        private CancellationTokenSource tknSource;
         public RootObject<BranchJson> branches { get; private set; }
         public string LastSuccessSyncDateTime { get; set; }
         public int UpdateCount { get; set; }

@@ -221,7 +221,6 @@ namespace Barcode_Printer.Repositories
                     Ctx.ThrowIfCancellationRequested();
 
                     List<T> tList = new List<T>();
-                    int count = 0, runningTotal = 0, page = 1;
                     foreach (string link in links)
                     {
                         var result = await PullDataAsync<T>(link, Ctx);
@@ -231,9 +230,6 @@ namespace Barcode_Printer.Repositories
                                     if(result.values.data.Count > 0)
                                     {
                                         tList.AddRange(result.values.data);
-                                        count = result.values.data.Count;
-                                        runningTotal += count;
-                                        page += 1;
                                     }
                     }
 
