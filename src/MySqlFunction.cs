@@ -22,7 +22,7 @@ namespace Barcode_Printer
                     Database = connection.Database,
                     UserID = connection.UserId,
                     Password = connection.Password,
-                    SslMode = MySqlSslMode.None
+                    SslMode = MySqlSslMode.Disabled
                 }.ConnectionString;
             }
         }
